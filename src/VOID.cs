@@ -1,0 +1,8 @@
+namespace JalreZa {
+    public static partial class GENERIC {
+
+        public class VOID {
+
+        }
+    }
+}
