@@ -220,7 +220,7 @@ namespace JalreZa
                     }
                     else
                     {
-                        code = (GENERIC.INTEGER.listTOminmax(orgarr: GENERIC.INTEGER.arrTOlist(keys), getwdoublemax: false)) + 1;
+                        code = (GENERIC.INTEGER.listTOminmax(HSlist: GENERIC.INTEGER.arrTOlist(keys), minTRUEmaxFALSE: false)) + 1;
                     }
                 }
                 else
@@ -268,17 +268,17 @@ namespace JalreZa
                     max2 = string.Join(kugiru.ToString(), max3) + kugiru;
                 }
 
-                HSbag.add(key: code, subkey1: TITLEROW_BIKOU, text: HSdish.bikou);
-                HSbag.add(key: code, subkey1: TITLEROW_COOKMINUTE, text: "");
-                HSbag.add(key: code, subkey1: TITLEROW_FOOD_CODE, text: code2);
-                HSbag.add(key: code, subkey1: TITLEROW_FOOD_isDISH, text: isDISH);
-                HSbag.add(key: code, subkey1: TITLEROW_FOOD_MAX, text: max2);
-                HSbag.add(key: code, subkey1: TITLEROW_FOOD_MIN, text: min2);
-                HSbag.add(key: code, subkey1: TITLEROW_FOOD_POINT, text: point);
-                HSbag.add(key: code, subkey1: TITLEROW_NAME, text: HSdish.name);
-                HSbag.add(key: code, subkey1: TITLEROW_RECIPE, text: HSdish.recipe);
-                HSbag.add(key: code, subkey1: TITLEROW_RYAKU, text: HSdish.ryaku);
-                HSbag.add(key: code, subkey1: TITLEROW_ZAIRYO, text: HSdish.zairyou);
+                HSbag.add(key: code, title: TITLEROW_BIKOU, data: HSdish.bikou);
+                HSbag.add(key: code, title: TITLEROW_COOKMINUTE, data: "");
+                HSbag.add(key: code, title: TITLEROW_FOOD_CODE, data: code2);
+                HSbag.add(key: code, title: TITLEROW_FOOD_isDISH, data: isDISH);
+                HSbag.add(key: code, title: TITLEROW_FOOD_MAX, data: max2);
+                HSbag.add(key: code, title: TITLEROW_FOOD_MIN, data: min2);
+                HSbag.add(key: code, title: TITLEROW_FOOD_POINT, data: point);
+                HSbag.add(key: code, title: TITLEROW_NAME, data: HSdish.name);
+                HSbag.add(key: code, title: TITLEROW_RECIPE, data: HSdish.recipe);
+                HSbag.add(key: code, title: TITLEROW_RYAKU, data: HSdish.ryaku);
+                HSbag.add(key: code, title: TITLEROW_ZAIRYO, data: HSdish.zairyou);
 
                 return true;
             }
@@ -294,7 +294,7 @@ namespace JalreZa
             {
                 //食品成分があるか？
                 bool notHavinfood = false;
-                string strarr = DISH_HSbag.item(key: key, subkey1: "食品成分", def: "");
+                string strarr = DISH_HSbag.item(key: key, title: "食品成分", err: "");
                 if (strarr == null || strarr.Equals("") == true)
                 {
                     notHavinfood = false;
@@ -312,32 +312,32 @@ namespace JalreZa
                     Dictionary<int, string> foodCODETOname = DISH.codeTOname(DISH_HSbag);
                     for (int I = 0; I <= split2.Length - 1; I++)
                     {
-                        int intindi = GENERIC.INTEGER.strTOint(str: split2[I][0], err: int.MinValue);
-                        double dblmin = GENERIC.DOUBLE.strTOdbl(str: split2[I][1], err: double.NaN);
-                        double dblmax = GENERIC.DOUBLE.strTOdbl(str: split2[I][2], err: double.NaN);
+                        int intindi = GENERIC.INTEGER.strTOint(HStext: split2[I][0], err: int.MinValue);
+                        double dblmin = GENERIC.DOUBLE.strTOdbl(HStext: split2[I][1], err: double.NaN);
+                        double dblmax = GENERIC.DOUBLE.strTOdbl(HStext: split2[I][2], err: double.NaN);
                         if (intindi != int.MinValue && double.IsNaN(dblmin) == false && double.IsNaN(dblmax) == false)
                         {
                             if (foodCODETOname.ContainsKey(intindi) == true)
                             {
                                 //食材
                                 notHavinfood = true;
-                                ans_dish.add_infood(isDISH: false, code: intindi, infoodmin: dblmin, infoodmax: dblmax);
+                                ans_dish.add_infood(isdish: false, code: intindi, min: dblmin, max: dblmax);
                             }
                             else
                             {
                                 //料理
                                 notHavinfood = true;
-                                ans_dish.add_infood(isDISH: true, code: intindi, infoodmin: dblmin, infoodmax: dblmax);
+                                ans_dish.add_infood(isdish: true, code: intindi, min: dblmin, max: dblmax);
                             }
                         }
                     }
                 }
 
-                ans_dish.bikou = DISH_HSbag.item(key: key, subkey1: TITLEROW_BIKOU, def: "");
-                ans_dish.name = DISH_HSbag.item(key: key, subkey1: TITLEROW_NAME, def: "");
-                ans_dish.recipe = DISH_HSbag.item(key: key, subkey1: TITLEROW_RECIPE, def: "");
-                ans_dish.ryaku = DISH_HSbag.item(key: key, subkey1: TITLEROW_RYAKU, def: "");
-                ans_dish.zairyou = DISH_HSbag.item(key: key, subkey1: TITLEROW_ZAIRYO, def: "");
+                ans_dish.bikou = DISH_HSbag.item(key: key, title: TITLEROW_BIKOU, err: "");
+                ans_dish.name = DISH_HSbag.item(key: key, title: TITLEROW_NAME, err: "");
+                ans_dish.recipe = DISH_HSbag.item(key: key, title: TITLEROW_RECIPE, err: "");
+                ans_dish.ryaku = DISH_HSbag.item(key: key, title: TITLEROW_RYAKU, err: "");
+                ans_dish.zairyou = DISH_HSbag.item(key: key, title: TITLEROW_ZAIRYO, err: "");
 
                 if (notHavinfood == false)
                 {
@@ -345,7 +345,7 @@ namespace JalreZa
                     string[] split;
 
                     bool[] isdisharr = new bool[0];
-                    line = DISH_HSbag.item(key: key, subkey1: TITLEROW_FOOD_isDISH, def: "");
+                    line = DISH_HSbag.item(key: key, title: TITLEROW_FOOD_isDISH, err: "");
                     if (line != null && line.Equals("") == false)
                     {
                         split = line.Substring(0, line.Length - 1).Split(line.Substring(line.Length - 1).ToCharArray());
@@ -357,41 +357,41 @@ namespace JalreZa
                     }
 
                     int[] code = new int[0];
-                    line = DISH_HSbag.item(key: key, subkey1: TITLEROW_FOOD_CODE, def: "");
+                    line = DISH_HSbag.item(key: key, title: TITLEROW_FOOD_CODE, err: "");
                     if (line != null && line.Equals("") == false)
                     {
                         split = line.Substring(0, line.Length - 1).Split(line.Substring(line.Length - 1).ToCharArray());
                         code = new int[split.Length];
                         for (int J = 0; J <= code.Length - 1; J++)
                         {
-                            code[J] = GENERIC.INTEGER.strTOint(str: split[J], err: int.MinValue);
+                            code[J] = GENERIC.INTEGER.strTOint(HStext: split[J], err: int.MinValue);
                         }
                     }
                     double[] min = new double[0];
-                    line = DISH_HSbag.item(key: key, subkey1: TITLEROW_FOOD_MIN, def: "");
+                    line = DISH_HSbag.item(key: key, title: TITLEROW_FOOD_MIN, err: "");
                     if (line != null && line.Equals("") == false)
                     {
                         split = line.Substring(0, line.Length - 1).Split(line.Substring(line.Length - 1).ToCharArray());
                         min = new double[split.Length];
                         for (int J = 0; J <= split.Length - 1; J++)
                         {
-                            min[J] = GENERIC.DOUBLE.strTOdbl(str: split[J], err: double.NaN);
+                            min[J] = GENERIC.DOUBLE.strTOdbl(HStext: split[J], err: double.NaN);
                         }
                     }
                     double[] max = new double[0];
-                    line = DISH_HSbag.item(key: key, subkey1: TITLEROW_FOOD_MAX, def: "");
+                    line = DISH_HSbag.item(key: key, title: TITLEROW_FOOD_MAX, err: "");
                     if (line != null && line.Equals("") == false)
                     {
                         split = line.Substring(0, line.Length - 1).Split(line.Substring(line.Length - 1).ToCharArray());
                         max = new double[split.Length];
                         for (int J = 0; J <= split.Length - 1; J++)
                         {
-                            max[J] = GENERIC.DOUBLE.strTOdbl(str: split[J], err: double.NaN);
+                            max[J] = GENERIC.DOUBLE.strTOdbl(HStext: split[J], err: double.NaN);
                         }
                     }
                     for (int j = 0; j <= code.Length - 1; j++)
                     {
-                        ans_dish.add_infood(isDISH: isdisharr[j], code: code[j], infoodmin: min[j], infoodmax: max[j]);
+                        ans_dish.add_infood(isdish: isdisharr[j], code: code[j], min: min[j], max: max[j]);
                     }
                 }
                 return ans_dish;
@@ -425,7 +425,7 @@ namespace JalreZa
             {
                 try
                 {
-                    string kw = HSbag.item(key: keys[K], subkey1: TITLEROW_NAME, def: "");
+                    string kw = HSbag.item(key: keys[K], title: TITLEROW_NAME, err: "");
                     if (kw != null && kw.Equals("") == false)
                     {
                         int H = 0;
@@ -784,6 +784,16 @@ namespace JalreZa
             arr.Add(yesno.ToString());
             char kugiru2 = GENERIC.STRING.notHASstring(string.Join("", arr.ToArray()));
             return (kugiru2.ToString() + string.Join(kugiru2.ToString(), arr.ToArray())).GetHashCode();
+        }
+    }
+    public class minmaxdbl
+    {
+        public double min { get; set; }
+        public double max { get; set; }
+
+        public string minmax(int bai, string tani)
+        {
+            return (min * bai).ToString() + "～" + (max * bai).ToString() + tani;
         }
     }
     public class nameminmaxdbl

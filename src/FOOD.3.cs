@@ -2,11 +2,6 @@ namespace JalreZa
 {
     public static partial class FOOD
     {
-        private const string TITLE_NAME = "食品名";
-        private const string TITLE_NAMEenglish = "食品名<英称>";
-        private const string TITLE_BIKOU = "備考";
-        private const string TITLE_GROUP = "食品群";
-        public const double GRAMME_ATARI = 100d;
 
         public static string name(textbag HSbag, int key, bool jpTRUEenFALSE, string err)
         {

@@ -5,7 +5,7 @@ namespace JalreZa
 {
     public static partial class GENERIC
     {
-        public class BOOLEAN
+        public partial class BOOLEAN
         {
             public static bool Contains(string[] HSarr, string HStext)
             {

@@ -7,7 +7,7 @@ namespace JalreZa
     {
         public static partial class STRING
         {
-            public static class LANGUAGE
+            public static partial class LANGUAGE
             {
 
                 public static languagestring minからmaxあたりの栄養素量を表示します_右記の栄養素を選択してください(string min, string max)

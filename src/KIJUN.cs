@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using GENERIC;
-using static GENERIC.LANGUAGE;
-using static GENERIC.STRING;
-using static GENERIC.INTEGER;
-using static GENERIC.DOUBLE;
+using static JalreZa.GENERIC.LANGUAGE;
+using static JalreZa.GENERIC.STRING;
+using static JalreZa.GENERIC.INTEGER;
+using static JalreZa.GENERIC.DOUBLE;
 
 namespace JalreZa
 {

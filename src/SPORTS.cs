@@ -14,11 +14,6 @@ namespace JalreZa {
             public const int TITLEROW = 0;
             public const int STARTROW = 1;
             public const string POINT = ".";
-            private const string TITLE_bigcate = "大項目";
-            private const string TITLE_bigcate_en = "大項目（英字）";
-            private const string TITLE_smlcate = "個別活動";
-            private const string TITLE_smlcate_en = "個別活動（英字）";
-            private const string TITLE_mets = "メッツ";
         }
     }
 }
