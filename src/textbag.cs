@@ -68,7 +68,8 @@ namespace JalreZa
         string chan_keyANDtitleTOtext(int key, string title)
         {
             //keyとtitleが万が一に備え、重ならない -11caaa
-            char gomi = GENERIC.STRING.notHASstring(key.ToString() + title);
+            char gomi = '\uE000';
+            while ((key.ToString() + title).IndexOf(gomi) != -1) { gomi++; }
             string value = key.ToString() + gomi.ToString() + title + gomi.ToString();
             return value;
         }
@@ -330,7 +331,7 @@ namespace JalreZa
                 catch { }
             }
 
-            return title_all.ToArray();
+            return GENERIC.STRING.distinct(title_all).ToArray();
         }
 
         public Dictionary<int, string> dic_keyTOstring(string HStitle)
@@ -443,7 +444,7 @@ namespace JalreZa
                 try
                 {
                     int i = chan_chankeyTOkey(gg[j], int.MinValue);
-                    if (i == int.MinValue) continue;
+                    if (i == int.MinValue || del.Contains(i)) continue;
                     l_chankeys.Add(i);
                 }
                 catch { }
@@ -480,6 +481,7 @@ namespace JalreZa
                 try
                 {
                     int v_key = chan_chankeyTOkey(chankeys2[j], int.MinValue);
+                    if (del.Contains(v_key)) continue;
                     string v_title = chan_chankeyTOtitle(chankeys2[j]);
 
                     int v_row = int.MinValue;
