@@ -3,7 +3,7 @@ using System.Globalization;
 using JalreZa;
 
 // A made-up person: the tables come from each class's DEFAULT text, loaded into textbag as a caller does.
-CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+CultureInfo.CurrentCulture = new CultureInfo("ja-JP");
 GENERIC.LANGUAGE.クMASTER = new CultureInfo("ja-JP");
 string sex = "だん性";
 int age = 30;

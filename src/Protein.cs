@@ -17,8 +17,8 @@ namespace JalreZa
             public const string OUTKUGIRI = "α";
             public const string OUTKUGIRI2 = "β";
 
-            // 母乳中のたんぱく質量
-            public const double DEFAULT_母乳中たんぱく質量_ProteinMassInBreastMilk = 0.78;
+            // 母乳中のたんぱく質量（泌乳量0.78L/日 × 母乳中たんぱく質濃度12.6g/L）
+            public const double DEFAULT_母乳中たんぱく質量_ProteinMassInBreastMilk = 0.78 * 12.6;
             // 食事性たんぱく質から母乳たんぱく質への転換されると仮定
             public const double DEFAULT_食事性たんぱく質から母乳たんぱく質への変換効率_EfficiencyOfConversionFromDietaryProteinToBreastMilkProtein = 70.0; // ( % )
 
@@ -284,7 +284,7 @@ namespace JalreZa
                     double A_年齢 = 0;
                     if (1 <= age && age <= 17)
                     {
-                        A_年齢 = 児_体重増加量_WeightGain * 1000.00 / 365.00 * (児_体たんぱく質_BodyProtein / 100) / 児_体重_Weight;
+                        A_年齢 = 児_体重増加量_WeightGain * 1000.00 / 365.00 * (児_体たんぱく質_BodyProtein / 100);
                     }
                     else
                     {

@@ -7,13 +7,13 @@ using Xunit;
 
 namespace JalreZa.Tests
 {
-    /// <summary>Pins the culture (decimal point "."; language Japanese) before each test.</summary>
+    /// <summary>Pins the culture (ja-JP: decimal point ".", "∞", language Japanese) before each test.</summary>
     public abstract class Pinned
     {
         protected Pinned()
         {
-            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-            CultureInfo.CurrentUICulture = CultureInfo.InvariantCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("ja-JP");
+            CultureInfo.CurrentUICulture = new CultureInfo("ja-JP");
             GENERIC.LANGUAGE.クMASTER = new CultureInfo("ja-JP");
         }
 
