@@ -1410,7 +1410,7 @@ namespace JalreZa
                     minmaxdbl toHSanotherdic = new minmaxdbl();
                     if (HSanotherdic != null && sanshou_eiyo != null && HSanotherdic.ContainsKey(sanshou_eiyo))
                     {
-                        toHSanotherdic = HSanotherdic[sanshou_eiyo];
+                        toHSanotherdic = HSanotherdic[sanshou_eiyo] == null ? null : new minmaxdbl() { min = HSanotherdic[sanshou_eiyo].min, max = HSanotherdic[sanshou_eiyo].max };
                         if (toHSanotherdic != null && minmaxdbl_return != null)
                         {
                             toHSanotherdic.min *= minmaxdbl_return.min;
@@ -1578,8 +1578,8 @@ namespace JalreZa
                         strmin = strmin.Substring(1);
                     }
 
-                    retobj.min = strTOdbl(strmin, HSmax);
-                    retobj.max = strTOdbl(strmax, HSmin);
+                    retobj.min = strTOdbl(strmin, HSmin);
+                    retobj.max = strTOdbl(strmax, HSmax);
 
                     return retobj;
                 }
