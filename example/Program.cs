@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using JalreZa;
 
 // A made-up person: the tables come from each class's DEFAULT text, loaded into textbag as a caller does.
@@ -29,3 +31,18 @@ int code = 18230;
 double value = SPORTS.METS.codeTOmets(mets, code, double.NaN);
 minmaxdbl burnt = SPORTS.METSCALC.metsTOkcal(value, 1, weight);
 Console.WriteLine($"{code} {SPORTS.METS.codeTOkind(mets, code, false)}: {value} METs, 1 h = {burnt.minmax(1, "kcal")}");
+
+// One dish of DISH.DEFAULT() broken into food amounts, each food's name and energy read from the shipped FOOD file.
+var dishes = new textbag();
+dishes.set(DISH.DEFAULT(), DISH.TITLEROW, DISH.STARTROW, DISH.KEYCOLUMN, DISH.ROWKUGIRI, DISH.COLUMNKUGIRI, DISH.OUTKUGIRI, DISH.OUTKUGIRI2);
+var food = new textbag();
+food.set(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, FOOD.FOLDERNAME, FOOD.FILENAME)), FOOD.TITLEROW, FOOD.STARTROW, FOOD.KEYCOLUMN, FOOD.ROWKUGIRI, FOOD.COLUMNKUGIRI, FOOD.OUTKUGIRI, FOOD.OUTKUGIRI2);
+var all = new Dictionary<int, dish>();
+foreach (int key in dishes.keys()) all[key] = DISH.item_dish(dishes, key, null);
+dish yakitori = all[174];
+Console.WriteLine($"174 {yakitori.name}:");
+foreach (codeminmaxdbl part in DISH.fdshlistTOfoodlist(all, yakitori, null))
+{
+    double per100g = GENERIC.DOUBLE.strTOdbl(FOOD.eiyoTOminmax_Item(food, part.code, new eiyo { name = "エネルギー", tani = "kcal" }, true, ""), double.NaN);
+    Console.WriteLine($"  {part.code} {FOOD.name(food, part.code, true, "")} {part.min} g = {per100g * part.min / FOOD.GRAMME_ATARI} kcal");
+}

@@ -74,7 +74,16 @@ namespace JalreZa
         public static int[][] dishLevel(textbag HSbag)
         {
             List<List<int>> debbugarr = new List<List<int>>();
-            return null;
+            int[] keys = HSbag.keys();
+            for (int I = 0; I <= keys.Length - 1; I++)
+            {
+                int level = dishINdish(HSbag, keys[I]).Count - 2;
+                while (debbugarr.Count <= level) debbugarr.Add(new List<int>());
+                debbugarr[level].Add(keys[I]);
+            }
+            int[][] ans = new int[debbugarr.Count][];
+            for (int I = 0; I <= ans.Length - 1; I++) ans[I] = debbugarr[I].ToArray();
+            return ans;
         }
 
         /// <summary>
@@ -192,7 +201,8 @@ namespace JalreZa
         {
             try
             {
-                return false;
+                HStext.delete(code);
+                return true;
             }
             catch
             {
@@ -317,7 +327,7 @@ namespace JalreZa
                         double dblmax = GENERIC.DOUBLE.strTOdbl(HStext: split2[I][2], err: double.NaN);
                         if (intindi != int.MinValue && double.IsNaN(dblmin) == false && double.IsNaN(dblmax) == false)
                         {
-                            if (foodCODETOname.ContainsKey(intindi) == true)
+                            if (foodCODETOname.ContainsKey(intindi) == false)
                             {
                                 //食材
                                 notHavinfood = true;

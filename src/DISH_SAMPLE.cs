@@ -26,25 +26,25 @@ namespace JalreZa
         public static string DEFAULT()
         {
             List<string> arr = new List<string>();
-            string title = String.Join(COLUMNKUGIRI, new string[] { "", T_DISHNAME, T_ZAIRYOU, T_KCAL, T_PROTEIN, T_FAT, T_CARBOHYDRATE, T_SOURCE });
+            string title = String.Join(COLUMNKUGIRI, new string[] { "", T_DISHNAME, T_ZAIRYOU, T_KCAL, T_PROTEIN, T_FAT, T_SOURCE });
             arr.Add(title);
-            arr.Add(""+COLUMNKUGIRI+"ごはん"+ COLUMNKUGIRI+"米;"+ COLUMNKUGIRI+"168"+ COLUMNKUGIRI+"2.5"+ COLUMNKUGIRI+"0.3"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"エビピラフ"+ COLUMNKUGIRI+"米;玉ねぎ;マッシュルーム;えび;"+ COLUMNKUGIRI+"475"+ COLUMNKUGIRI+"13.1"+ COLUMNKUGIRI+"9.2"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"親子丼"+ COLUMNKUGIRI+"ごはん;玉ねぎ;皮なし鶏むね肉;卵;"+ COLUMNKUGIRI+"511"+ COLUMNKUGIRI+"20.3"+ COLUMNKUGIRI+"6.4"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"天丼"+ COLUMNKUGIRI+"ごはん;えび;"+ COLUMNKUGIRI+"555"+ COLUMNKUGIRI+"16.1"+ COLUMNKUGIRI+"8.0"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"ビビンバ"+ COLUMNKUGIRI+"ごはん;ほうれん草;大根;ぜんまい;牛かた肉;卵;"+ COLUMNKUGIRI+"623"+ COLUMNKUGIRI+"22.3"+ COLUMNKUGIRI+"19.6"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"うな重"+ COLUMNKUGIRI+"ごはん;うなぎかば焼き;"+ COLUMNKUGIRI+"633"+ COLUMNKUGIRI+"24.6"+ COLUMNKUGIRI+"17.4"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"チキンライス"+ COLUMNKUGIRI+"ごはん;皮つき鶏もも肉;"+ COLUMNKUGIRI+"652"+ COLUMNKUGIRI+"14.1"+ COLUMNKUGIRI+"24.5"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"野菜スープ"+ COLUMNKUGIRI+"キャベツ;玉ねぎ;にんじん;さやえんどう;セロリ;"+ COLUMNKUGIRI+"24"+ COLUMNKUGIRI+"1.3"+ COLUMNKUGIRI+"0.1"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"切り干し大根の煮物"+ COLUMNKUGIRI+"切り干し大根;しいたけ;にんじん;"+ COLUMNKUGIRI+"115"+ COLUMNKUGIRI+"4.2"+ COLUMNKUGIRI+"2.0"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"キャベツの炒め物"+ COLUMNKUGIRI+"キャベツ;玉ねぎ;しいたけ;にんじん;ピーマン;"+ COLUMNKUGIRI+"213"+ COLUMNKUGIRI+"5.2"+ COLUMNKUGIRI+"17.3"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"きのこのバター炒め"+ COLUMNKUGIRI+"えのきだけ;しいたけ;しめじ;"+ COLUMNKUGIRI+"73"+ COLUMNKUGIRI+"2.0"+ COLUMNKUGIRI+"6.7"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"ロールキャベツ"+ COLUMNKUGIRI+"豚ひき肉;ベーコン;キャベツ;玉ねぎ;"+ COLUMNKUGIRI+"239"+ COLUMNKUGIRI+"15.8"+ COLUMNKUGIRI+"9.9"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"ギョーザ"+ COLUMNKUGIRI+"豚ひき肉"+ COLUMNKUGIRI+"キャベツ"+ COLUMNKUGIRI+"345"+ COLUMNKUGIRI+"14.7"+ COLUMNKUGIRI+"15.9"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"肉じゃが"+ COLUMNKUGIRI+"牛かた肉;じゃが芋;しらたき;玉ねぎ;"+ COLUMNKUGIRI+"352"+ COLUMNKUGIRI+"12.2"+ COLUMNKUGIRI+"18.3"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"ハンバーグ"+ COLUMNKUGIRI+"牛ひき肉;豚ひき肉;玉ねぎ;レタス;"+ COLUMNKUGIRI+"405"+ COLUMNKUGIRI+"23.1"+ COLUMNKUGIRI+"25.7"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"茶碗蒸し"+ COLUMNKUGIRI+"卵;鶏ささみ肉;かまぼこ;"+ COLUMNKUGIRI+"69"+ COLUMNKUGIRI+"7.3"+ COLUMNKUGIRI+"2.9"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
-            arr.Add(""+COLUMNKUGIRI+"がんもどきの煮物"+ COLUMNKUGIRI+"がんもどき;大根;にんじん;春菊;"+ COLUMNKUGIRI+"176"+ COLUMNKUGIRI+"10.4"+ COLUMNKUGIRI+"10.8"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("1"+COLUMNKUGIRI+"ごはん"+ COLUMNKUGIRI+"米;"+ COLUMNKUGIRI+"168"+ COLUMNKUGIRI+"2.5"+ COLUMNKUGIRI+"0.3"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("2"+COLUMNKUGIRI+"エビピラフ"+ COLUMNKUGIRI+"米;玉ねぎ;マッシュルーム;えび;"+ COLUMNKUGIRI+"475"+ COLUMNKUGIRI+"13.1"+ COLUMNKUGIRI+"9.2"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("3"+COLUMNKUGIRI+"親子丼"+ COLUMNKUGIRI+"ごはん;玉ねぎ;皮なし鶏むね肉;卵;"+ COLUMNKUGIRI+"511"+ COLUMNKUGIRI+"20.3"+ COLUMNKUGIRI+"6.4"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("4"+COLUMNKUGIRI+"天丼"+ COLUMNKUGIRI+"ごはん;えび;"+ COLUMNKUGIRI+"555"+ COLUMNKUGIRI+"16.1"+ COLUMNKUGIRI+"8.0"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("5"+COLUMNKUGIRI+"ビビンバ"+ COLUMNKUGIRI+"ごはん;ほうれん草;大根;ぜんまい;牛かた肉;卵;"+ COLUMNKUGIRI+"623"+ COLUMNKUGIRI+"22.3"+ COLUMNKUGIRI+"19.6"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("6"+COLUMNKUGIRI+"うな重"+ COLUMNKUGIRI+"ごはん;うなぎかば焼き;"+ COLUMNKUGIRI+"633"+ COLUMNKUGIRI+"24.6"+ COLUMNKUGIRI+"17.4"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("7"+COLUMNKUGIRI+"チキンライス"+ COLUMNKUGIRI+"ごはん;皮つき鶏もも肉;"+ COLUMNKUGIRI+"652"+ COLUMNKUGIRI+"14.1"+ COLUMNKUGIRI+"24.5"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("8"+COLUMNKUGIRI+"野菜スープ"+ COLUMNKUGIRI+"キャベツ;玉ねぎ;にんじん;さやえんどう;セロリ;"+ COLUMNKUGIRI+"24"+ COLUMNKUGIRI+"1.3"+ COLUMNKUGIRI+"0.1"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("9"+COLUMNKUGIRI+"切り干し大根の煮物"+ COLUMNKUGIRI+"切り干し大根;しいたけ;にんじん;"+ COLUMNKUGIRI+"115"+ COLUMNKUGIRI+"4.2"+ COLUMNKUGIRI+"2.0"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("10"+COLUMNKUGIRI+"キャベツの炒め物"+ COLUMNKUGIRI+"キャベツ;玉ねぎ;しいたけ;にんじん;ピーマン;"+ COLUMNKUGIRI+"213"+ COLUMNKUGIRI+"5.2"+ COLUMNKUGIRI+"17.3"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("11"+COLUMNKUGIRI+"きのこのバター炒め"+ COLUMNKUGIRI+"えのきだけ;しいたけ;しめじ;"+ COLUMNKUGIRI+"73"+ COLUMNKUGIRI+"2.0"+ COLUMNKUGIRI+"6.7"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("12"+COLUMNKUGIRI+"ロールキャベツ"+ COLUMNKUGIRI+"豚ひき肉;ベーコン;キャベツ;玉ねぎ;"+ COLUMNKUGIRI+"239"+ COLUMNKUGIRI+"15.8"+ COLUMNKUGIRI+"9.9"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("13"+COLUMNKUGIRI+"ギョーザ"+ COLUMNKUGIRI+"豚ひき肉;キャベツ;"+ COLUMNKUGIRI+"345"+ COLUMNKUGIRI+"14.7"+ COLUMNKUGIRI+"15.9"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("14"+COLUMNKUGIRI+"肉じゃが"+ COLUMNKUGIRI+"牛かた肉;じゃが芋;しらたき;玉ねぎ;"+ COLUMNKUGIRI+"352"+ COLUMNKUGIRI+"12.2"+ COLUMNKUGIRI+"18.3"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("15"+COLUMNKUGIRI+"ハンバーグ"+ COLUMNKUGIRI+"牛ひき肉;豚ひき肉;玉ねぎ;レタス;"+ COLUMNKUGIRI+"405"+ COLUMNKUGIRI+"23.1"+ COLUMNKUGIRI+"25.7"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("16"+COLUMNKUGIRI+"茶碗蒸し"+ COLUMNKUGIRI+"卵;鶏ささみ肉;かまぼこ;"+ COLUMNKUGIRI+"69"+ COLUMNKUGIRI+"7.3"+ COLUMNKUGIRI+"2.9"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
+            arr.Add("17"+COLUMNKUGIRI+"がんもどきの煮物"+ COLUMNKUGIRI+"がんもどき;大根;にんじん;春菊;"+ COLUMNKUGIRI+"176"+ COLUMNKUGIRI+"10.4"+ COLUMNKUGIRI+"10.8"+ COLUMNKUGIRI+"第１出版『「食事バランスガイド」を活用した栄養教育、食育実践マニュアル」石川秀次2006 p136-143");
             return String.Join(ROWKUGIRI, arr.ToArray());
         }
 

@@ -19,7 +19,7 @@ namespace JalreZa
         {
             food newdat = new food();
             newdat.bikou = HSbag.item(key, TITLE_BIKOU, "");
-            newdat.foodgroup = (int)HSbag.item_decimal(key, TITLE_GROUP, ".", decimal.MinValue);
+            newdat.foodgroup = (int)HSbag.item_decimal(key, TITLE_GROUP, ".", int.MinValue);
             newdat.name = name(HSbag, key, jpTRUEenFALSE, "");
             newdat.grammeatari = GRAMME_ATARI;
 
@@ -114,7 +114,7 @@ namespace JalreZa
 
                 // 小数点位置を数値と同じ設定にする
                 string n3141592653589793 = 3.141592653589793.ToString();
-                n3141592653589793 = n3141592653589793.Substring(n3141592653589793.IndexOf("3") + 1);
+                n3141592653589793 = n3141592653589793.Substring(n3141592653589793.IndexOf("3") + 1, 1);
                 item = item.Replace(".", n3141592653589793);
 
                 return item;
