@@ -965,7 +965,7 @@ namespace JalreZa
     public class able
     {
         #region "isable_OBJ"
-        private static isable p_able;
+        private isable p_able;
         private string p_caution;
         public void isable_set(isable value)
         {

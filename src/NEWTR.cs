@@ -21,7 +21,7 @@ namespace JalreZa
             private const Int32 STARTROW = 1;
 
             private const String SIX_WORK = "6分間歩行";
-            private const String TEN_WARK = "10ｍ障害物歩行";
+            private const String TEN_WARK = "10m障害物歩行";
             private const String EYE_STAND_UP = "開眼片足立ち";
             private const String JOUTAI = "上体起こし";
             /// <summary>
@@ -646,9 +646,11 @@ namespace JalreZa
                 {
 
                     int[] arr = HSbag.keys();
+                    int maxage = 0;
+                    for (int j = 0; j <= arr.Length - 1; j++) maxage = Math.Max(maxage, inner.keyTOage(HSbag, arr[j], false, 0));
 
                     bool breakflg = false;
-                    for (int i = 0; ; i++)
+                    for (int i = 0; i <= maxage; i++)
                     {
                         try
                         {
@@ -734,7 +736,7 @@ namespace JalreZa
 
             public static Double ageANDeventsTOaverage(textbag HSbag, String events, String sex, Int32 age, Double err)
             {
-                return ageANDeventsTOataikind(HSbag, events, sex, age,Double.NaN, true, false);
+                return ageANDeventsTOataikind(HSbag, events, sex, age,err, true, false);
             }
 
 

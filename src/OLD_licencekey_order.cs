@@ -248,6 +248,10 @@ namespace JalreZa
                             return err;
                         }
                     }
+                    else
+                    {
+                        ss = No_2(false, HStext, PCname, err);
+                    }
                     return ss;
                 }
                 catch

@@ -171,7 +171,7 @@ namespace JalreZa
                 lines.Add("" + $"15510|スポーツ|(sports)|ポロ(馬に乗りながら行うホッケー)：馬の背に乗って|(polo, on horseback)|8|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15520|スポーツ|(sports)|ラケットボール：試合|(racquetball, competitive)|10|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15530|スポーツ|(sports)|ラケットボール：全般|(racquetball, general (Taylor Code 470))|7|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
-                lines.Add("" + $"15533|スポーツ|(sports)|ロッククライミング、または山登り|(rock or mountain climbing (Taylor Code 470) (Formerly code = 17120))|8|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
+                lines.Add("" + $"15533|スポーツ|(sports)|ロッククライミング、または山登り|(rock or mountain climbing (Taylor Code 470) (Formerly code =3d= 17120))|8|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15535|スポーツ|(sports)|ロッククライミング：岩に昇る、高難易度|(rock climbing, ascending rock, high difficulty)|7.5|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15537|スポーツ|(sports)|ロッククライミング：岩に登る、横移動をする、低～中難易度|(rock climbing, ascending or traversing rock, low-to-moderate difficulty)|5.8|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15540|スポーツ|(sports)|ロッククライミング：ラペリング(降下)|(rock climbing, rappelling)|5|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
@@ -215,7 +215,7 @@ namespace JalreZa
                 lines.Add("" + $"15711|スポーツ|(sports)|バレーボール：試合、体育館で|(volleyball, competitive, in gymnasium)|6|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15720|スポーツ|(sports)|バレーボール：試合以外、6-9人チームで練習、全般|(volleyball, non-competitive, 6 - 9 member team, general)|3|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15725|スポーツ|(sports)|バレーボール：ビーチ、砂場で|(volleyball, beach, in sand)|8|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
-                lines.Add("" + $"15730|スポーツ|(sports)|レスリング(1試合=5分)|(wrestling (one match = 5 minutes))|6|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
+                lines.Add("" + $"15730|スポーツ|(sports)|レスリング(1試合=3d=5分)|(wrestling (one match =3d= 5 minutes))|6|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15731|スポーツ|(sports)|ウォーリーボール(壁で囲まれたコートで行うバレーボール)：全般|(wallyball, general)|7|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15732|スポーツ|(sports)|陸上競技(例：砲丸投げ、円盤投げ、ハンマー投げ)|(track and field (e.g., shot, discus, hammer throw))|4|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");
                 lines.Add("" + $"15733|スポーツ|(sports)|陸上競技(例：高跳び、幅跳び、三段跳び、槍投げ、棒高跳び)|(track and field (e.g., high jump, long jump, triple jump, javelin, pole vault))|6|独立行政法人国立健康・栄養研究所　改訂版『身体活動のメッツ（Ｍｅｔｓ）表』");

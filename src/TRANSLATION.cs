@@ -179,7 +179,7 @@ namespace JalreZa
                     "125,「入力(Enter)」をクリックすると、その身体活動が追加されます。「削除(Remove)」をクリックすると、その身体活動が削除されます。,Click 「Enter」 to add the physical activity.Click 「Remove」 to delete the physical activity.\r\n" +
                     "126,トップ画面へ,To the top screen\r\n" +
                     "127,体重(kg)を入力してください。体重によって、消費カロリーが異なります。,Please enter your weight (kg). Depending on body weight\r\n" +
-                    "127,この身体活動で消費したカロリーは,Calorie consumed in this physical activity is\r\n" +
+                    "128,この身体活動で消費したカロリーは,Calorie consumed in this physical activity is\r\n" +
                     "138,同じ時間安静にしたときの消費カロリーは,If you rest at the similarty time\r\n" +
                     "139,安静時との消費カロリーの差は,The difference from calorie consumption at rest is\r\n" +
                     "130,体重を入力すると、消費カロリー計算書が表示されます。,When you enter your weight";

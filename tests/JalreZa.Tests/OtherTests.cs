@@ -56,5 +56,54 @@ namespace JalreZa.Tests
             Assert.Equal(abc512, GENERIC.STRING.textTOhash("abc"));
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", GENERIC.STRING.strTOhash512("abc"));
         }
+
+        [Fact]
+        public void X2_game_of_life_patterns()
+        {
+            var bag = Bag(LIFEGAME.DEFAULT(), LIFEGAME.TITLEROW, LIFEGAME.STARTROW, LIFEGAME.KEYCOLUMN, LIFEGAME.ROWKUGIRI, LIFEGAME.COLUMNKUGIRI, LIFEGAME.OUTKUGIRI, LIFEGAME.OUTKUGIRI2);
+            Assert.Equal(8, LIFEGAME.NameArr(bag, true, null).Length);
+            Assert.Equal("glider", LIFEGAME.NameArr(bag, false, null)[6]);
+            var glider = new[] { new[] { false, true, false }, new[] { false, false, true }, new[] { true, true, true } };
+            Assert.Equal(glider, LIFEGAME.NameToPattern(bag, "グライダー", true, null));
+            Assert.Equal(glider, LIFEGAME.NameToPattern(bag, "glider", false, null));
+            bool[][] light = LIFEGAME.NameToPattern(bag, "信号灯", true, null);
+            Assert.Equal(7, light.Length);
+            Assert.All(light, row => Assert.Equal(7, row.Length));
+            Assert.Equal(new[] { new bool[0] }, LIFEGAME.NameToPattern(bag, "宇宙船", true, null));
+        }
+
+        [Fact]
+        public void X4_word_translation()
+        {
+            var ja = Bag(TRANSLATION.jaTOen_DEFAULT(), TRANSLATION.TITLEROW, TRANSLATION.STARTROW, TRANSLATION.KEYCOLUMN, TRANSLATION.ROWKUGIRI, TRANSLATION.COLUMNKUGIRI, TRANSLATION.OUTKUGIRI, TRANSLATION.OUTKUGIRI2);
+            var es = Bag(TRANSLATION.enTOes_DEFAULT(), TRANSLATION.TITLEROW, TRANSLATION.STARTROW, TRANSLATION.KEYCOLUMN, TRANSLATION.ROWKUGIRI, TRANSLATION.COLUMNKUGIRI, TRANSLATION.OUTKUGIRI, TRANSLATION.OUTKUGIRI2);
+            var pl = Bag(TRANSLATION.enTOpl_DEFAULT(), TRANSLATION.TITLEROW, TRANSLATION.STARTROW, TRANSLATION.KEYCOLUMN, TRANSLATION.ROWKUGIRI, TRANSLATION.COLUMNKUGIRI, TRANSLATION.OUTKUGIRI, TRANSLATION.OUTKUGIRI2);
+            Assert.Equal("Calorie consumed in this physical activity is", TRANSLATION.japaneseTOenglish(ref ja, "この身体活動で消費したカロリーは", "ERR"));
+            Assert.Equal("Please enter your weight (kg). Depending on body weight", TRANSLATION.japaneseTOenglish(ref ja, "体重(kg)を入力してください。体重によって、消費カロリーが異なります。", "ERR"));
+            Assert.Equal("水上・水中活動", TRANSLATION.englishTOjapanese(ref ja, "Water and underwater activities", "ERR"));
+            Assert.Equal("Deportes", TRANSLATION.FROMjapanese(ref ja, ref es, false, false, false, true, false, "スポーツ", "ERR"));
+            Assert.Equal("スポーツ", TRANSLATION.TOjapanese(ref ja, ref es, false, false, false, true, false, "Deportes", "ERR"));
+            Assert.Equal("ERR", TRANSLATION.FROMjapanese(ref ja, ref es, false, false, false, false, false, "スポーツ", "ERR"));
+
+            // an unknown word is added, untranslated, and found again
+            int before = ja.keys().Length;
+            Assert.Equal("新しい運動", TRANSLATION.japaneseTOenglish(ref ja, "新しい運動", "ERR"));
+            Assert.Equal(before + 1, ja.keys().Length);
+            Assert.Equal("新しい運動", ja.item(164, "日本語(JAPANESE)", "ERR"));
+            Assert.Equal("スポーツ(Sports)", TRANSLATION.FROMjapanese(ref ja, ref pl, false, false, false, false, true, "スポーツ", "ERR"));
+            Assert.Equal("スポーツ(Sports)", pl.item(1, TRANSLATION.T_POLAND, "ERR"));
+            Assert.Equal(before + 1, ja.keys().Length);
+        }
+
+        [Fact]
+        public void X6_licence_order_text_and_key_check()
+        {
+            var order = new OLD_licencekey_order { startday = new DateTime(2018, 11, 1, 15, 0, 0), goalday = new DateTime(2018, 11, 30), days = 30 };
+            Assert.Equal("2018/11/01 0:00:00～2018/11/30 23:59:59の期間内にライセンスキーを入力することにより、入力日から30日後（当日を１日目、翌日を２日目数える） 23:59:59まで有効なライセンスとなります。", order.infomation);
+            Assert.Equal("", order.PCname);
+            Assert.Null(OLD_LICENCEKEY.licencekeyTOorder("garbage", "PC-1"));
+            Assert.Null(OLD_LICENCEKEY.licencekeyTOorder("", "PC-1"));
+            Assert.Null(OLD_LICENCEKEY.licencekeyTOorder(GENERIC.STRING.EncryptString("2018/11/01", "PC-2"), "PC-1"));
+        }
     }
 }
