@@ -660,7 +660,7 @@ namespace JalreZa
 					for (int i = 0; i <= lstVertuall_translation.Count - 1; i++) {
 						try {
 							var thisRow = lstVertuall_translation[i].Split(",".ToCharArray());
-							if (thisRow[iJapaneseRowIndex].Equals(HStext)) {
+							if (thisRow[iJapaneseRowIndex].Equals(HStext) && thisRow[iVertualTranslationRowIndex].Length != 0) {
 								upstrReturn = thisRow[iVertualTranslationRowIndex];
 								break;
 							}

@@ -63,7 +63,7 @@ namespace JalreZa
                 int[] cs_text1_int = new int[cs_text1_arr.Length];
                 int[] cs_text2_int = new int[cs_text2_arr.Length];
 
-                for (int i = 0; i <= cs_text1_int.Length - 1; i++)
+                for (int i = 1; i <= cs_text1_int.Length - 1; i++)
                 {
                     cs_text1_int[i] = GENERIC.INTEGER.strTOint(cs_text1_arr[i], int.MinValue);
                     cs_text2_int[i] = GENERIC.INTEGER.strTOint(cs_text2_arr[i], int.MinValue);

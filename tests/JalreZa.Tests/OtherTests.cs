@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using JalreZa;
 using Xunit;
 
@@ -104,6 +106,78 @@ namespace JalreZa.Tests
             Assert.Null(OLD_LICENCEKEY.licencekeyTOorder("garbage", "PC-1"));
             Assert.Null(OLD_LICENCEKEY.licencekeyTOorder("", "PC-1"));
             Assert.Null(OLD_LICENCEKEY.licencekeyTOorder(GENERIC.STRING.EncryptString("2018/11/01", "PC-2"), "PC-1"));
+        }
+
+        static string In(string culture, Func<string> text)
+        {
+            GENERIC.LANGUAGE.クMASTER = new CultureInfo(culture);
+            return text();
+        }
+
+        [Fact]
+        public void X5_localized_message_texts()
+        {
+            Func<string> target = () => GENERIC.STRING.LANGUAGE.目標消費カロリー().str();
+            Assert.Equal("目標消費カロリー", In("ja-JP", target));
+            Assert.Equal("target calorie consumption", In("en-US", target));
+            Assert.Equal("Consumo de calorías objetivo", In("es-ES", target));
+            Assert.Equal("目标卡路里消耗", In("zh-CN", target));
+            Assert.Equal("目標卡路里消耗", In("zh-TW", target));
+            Assert.Equal("Target calorie consumption(目標消費カロリー)", In("pl-PL", target));
+            Assert.Equal("target calorie consumption", In("fr-FR", target));
+
+            Assert.Equal("wysokość", In("pl-PL", () => GENERIC.STRING.language_translation(false, "身長")));
+            Assert.Equal("だん性", In("pl-PL", () => GENERIC.STRING.language_translation(false, "だん性")));
+            Assert.Equal("エネルギー", In("en-US", () => GENERIC.STRING.language_translation(true, "Energy")));
+            Assert.Equal("Peso (kg)", In("es-ES", () => GENERIC.STRING.LANGUAGE.体重().str()));
+            Assert.True(In("zh-TW", () => GENERIC.LANGUAGE.isChineseTraditional().ToString()) == "True");
+            Assert.True(In("zh-CN", () => GENERIC.LANGUAGE.isChineseSimplified().ToString()) == "True");
+            Assert.True(In("pl-PL", () => GENERIC.LANGUAGE.isPolski().ToString()) == "True");
+            Assert.True(In("es-MX", () => GENERIC.LANGUAGE.isSpain().ToString()) == "True");
+            Assert.False(In("en-US", () => GENERIC.LANGUAGE.isJapanese().ToString()) == "True");
+
+            // a nutrient name with no translation keeps its Japanese name
+            var five = Bag(KIJUN.FIVE_EIYO.DEFAULT(), KIJUN.FIVE_EIYO.TITLEROW, KIJUN.FIVE_EIYO.STARTROW, KIJUN.FIVE_EIYO.KEYCOLUMN, KIJUN.FIVE_EIYO.ROWKUGIRI, KIJUN.FIVE_EIYO.COLUMNKUGIRI, KIJUN.FIVE_EIYO.OUTKUGIRI, KIJUN.FIVE_EIYO.OUTKUGIRI2);
+            Assert.Equal("每1kcal エネルギー 0.00045～0.00054mg", In("zh-TW", () => KIJUN.FIVE_EIYO.refrenceeiyostring(five, new eiyo { name = "ビタミンＢ１", tani = "mg" }, "だん性", 30, false, "ERR")));
+            Assert.Equal("0.00045～0.00054mg por 1kcal de エネルギー", In("es-ES", () => KIJUN.FIVE_EIYO.refrenceeiyostring(five, new eiyo { name = "ビタミンＢ１", tani = "mg" }, "だん性", 30, false, "ERR")));
+        }
+
+        [Fact]
+        public void X8_parsing_and_list_helpers()
+        {
+            Assert.Equal(12, GENERIC.INTEGER.strTOint("12", -1));
+            Assert.Equal(-1, GENERIC.INTEGER.strTOint("1.5", -1));
+            Assert.Equal(1.5, GENERIC.DOUBLE.strTOdbl("1.5", -1));
+            Assert.Equal(-1, GENERIC.DOUBLE.strTOdbl("x", -1));
+            Assert.Equal(2.5m, GENERIC.DECIMAL.strTOdec("2.5", -1));
+            Assert.Equal(-1m, GENERIC.DECIMAL.strTOdec("", -1));
+            Assert.Equal(60, GENERIC.DOUBLE.deviation(60, 50, 10));
+            Assert.Equal(new DateTime(2021, 1, 16, 9, 5, 7), GENERIC.DATETIME.eightnumberTOdatetime("20210116090507"));
+            Assert.Equal(new DateTime(2021, 1, 16), GENERIC.DATETIME.strTOdate("2021/01/16", DateTime.MinValue));
+            Assert.Equal(DateTime.MinValue, GENERIC.DATETIME.strTOdate("いつか", DateTime.MinValue));
+
+            var dic = new Dictionary<int, int> { [1] = 10, [2] = 20 };
+            Assert.Equal(dic, GENERIC.dicANDtext.textTOintint(GENERIC.dicANDtext.intintTOtext(dic)));
+            Assert.Null(GENERIC.dicANDtext.textTOintint(""));
+
+            Assert.Equal(9, GENERIC.INTEGER.listTOminmax(new List<int> { 3, 9, 1 }, false));
+            Assert.Equal(1, GENERIC.INTEGER.arrMINorMAX(new[] { 3, 9, 1 }, true));
+            Assert.Equal(new List<int> { 3, 1 }, GENERIC.INTEGER.distinct(new List<int> { 3, 1, 3 }));
+            Assert.Equal(2, GENERIC.INTEGER.mojiTOcount("abca")["a"]);
+            Assert.Equal(2, GENERIC.INTEGER.CountOfStringAinB("a;b;c", ";"));
+            string[][] jag = GENERIC.STRING.textTOjagarr("a,b,b\r\nc,d,e", ",");
+            Assert.Equal(0, GENERIC.INTEGER.jagTOrowORcolumn_notoneINTMIN(jag, 0, "a", false));
+            Assert.Equal(int.MinValue, GENERIC.INTEGER.jagTOrowORcolumn_notoneINTMIN(jag, 0, "b", false));
+            Assert.Equal(1, GENERIC.INTEGER.jagTOrowORcolumn_notoneINTMIN(jag, 0, "c", true));
+
+            Assert.True(GENERIC.BOOLEAN.istext("栄養素名", 2, "素名"));
+            Assert.True(GENERIC.BOOLEAN.textINarr(new string[] { "a", null }, ""));
+            Assert.False(GENERIC.BOOLEAN.Contains(new[] { "a" }, "b"));
+            Assert.Equal(new List<string> { "b", "a" }, GENERIC.STRING.distinct(new List<string> { "b", "a", "b" }));
+            Assert.Equal(new[] { "a", "", "c" }, GENERIC.STRING.arrcut(new[] { "a", "", "c", "", null }, 0));
+            Assert.Equal(new[] { "1.5", "2" }, GENERIC.STRING.dblarrTOstrarr(new[] { 1.5, 2 }, "."));
+            Assert.Equal("x", GENERIC.STRING.trydic(new Dictionary<int, string>(), 3, "x"));
+            Assert.Equal(new[] { "a", "b<c>d" }, GENERIC.STRING.textTOarrAB("a,b<c>d", "<", ","));
         }
     }
 }
