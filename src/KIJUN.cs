@@ -1410,7 +1410,8 @@ namespace JalreZa
                     minmaxdbl toHSanotherdic = new minmaxdbl();
                     if (HSanotherdic != null && sanshou_eiyo != null && HSanotherdic.ContainsKey(sanshou_eiyo))
                     {
-                        toHSanotherdic = HSanotherdic[sanshou_eiyo] == null ? null : new minmaxdbl() { min = HSanotherdic[sanshou_eiyo].min, max = HSanotherdic[sanshou_eiyo].max };
+                        minmaxdbl sanshou_minmax = HSanotherdic[sanshou_eiyo];
+                        toHSanotherdic = sanshou_minmax == null ? null : new minmaxdbl() { min = sanshou_minmax.min, max = sanshou_minmax.max };
                         if (toHSanotherdic != null && minmaxdbl_return != null)
                         {
                             toHSanotherdic.min *= minmaxdbl_return.min;

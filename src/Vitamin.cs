@@ -133,7 +133,7 @@ namespace JalreZa
                     {
                         string eiyoname = textobj.item(keys[keyindex], TITLE_EIYONAME, "");
                         string _base = textobj.item(keys[keyindex], TITLE_RELATIVE_NAME, "");
-                        if (_base.Length != 0 != isRelative) continue;
+                        if ((_base.Length != 0) != isRelative) continue;
                         eiyo eiyobase = new eiyo();
                         string[] str = eiyoname.Split("|".ToCharArray());
                         eiyobase.name = str[0];
