@@ -39,7 +39,7 @@ namespace JalreZa
 
 
                     string[] kugirilist = new string[] { @";", @",", "\r\n" };
-                    string[][] A = new string[1 + minkeyname_eiyoname.Length][];
+                    string[][] A = new string[1 + Math.Max(minkeyname_eiyoname.Length, maxkeyname_eiyoname.Length)][];
                     A[0] = new string[8];
                     A[0][6] = @"最大値（整数部）";
                     A[0][7] = @"最大値（小数部）";
@@ -49,7 +49,7 @@ namespace JalreZa
                     A[0][3] = @"最小値（小数部）";
                     A[0][0] = @"最小値（栄養素名）";
                     A[0][1] = @"最小値（栄養素単位）";
-                    for (int i = 0; i <= minkeyname_eiyoname.Length - 1; i += 1)
+                    for (int i = 0; i <= A.Length - 2; i += 1)
                     {
                         try
                         {
@@ -58,6 +58,12 @@ namespace JalreZa
                             A[1 + i][7] = maxvalueR[i];
                             A[1 + i][4] = maxkeyname_eiyoname[i];
                             A[1 + i][5] = maxtani_eiyoname[i];
+                        }
+                        catch
+                        {
+                        }
+                        try
+                        {
                             A[1 + i][2] = minvalueL[i];
                             A[1 + i][3] = minvalueR[i];
                             A[1 + i][0] = minkeyname_eiyoname[i];
@@ -197,7 +203,7 @@ namespace JalreZa
                             int VL = (int)(Math.Truncate(VALUE));
                             double VR = Math.Abs(VALUE - VL);
                             VR = VR * int.MaxValue;
-                            B_valueL_A[I] = VL.ToString();
+                            B_valueL_A[I] = (VALUE < 0 && VL == 0 ? "-" : "") + VL.ToString();
                             int VR_value = (int)VR;
                             B_valueR_A[I] = VR_value.ToString();
                         }
@@ -215,6 +221,7 @@ namespace JalreZa
                     Dictionary<eiyo, double> A_return = new Dictionary<eiyo, double>();
                     for (int I = 0; I <= B_keyname.Length - 1; I += 1)
                     {
+                        if (B_keyname[I] == null || B_keyname[I].Length == 0) continue;
                         eiyo keys = new eiyo { name = B_keyname[I], tani = B_keytani[I] };
                         if (B_valueR[I] == null || B_valueR[I].Length == 0)
                         {
@@ -238,7 +245,7 @@ namespace JalreZa
                             R_updown = R_updown / int.MaxValue;
 
                             double ans;
-                            if (L_updown >= 0)
+                            if (L_updown >= 0 && !B_valueL[I].StartsWith("-"))
                             {
                                 ans = L_updown + R_updown;
                             }

@@ -152,7 +152,7 @@ namespace JalreZa
                 surl = surl + minmaxKUGIRI + surl;
             }
 
-            string[] ss_minmax = surl.Split(minmaxKUGIRI.ToCharArray());
+            string[] ss_minmax = surl.Split(new string[] { minmaxKUGIRI }, StringSplitOptions.None);
 
             //小数点は変換する。テキストにはhankaku_pointを表記している（テキスト記録用）
             //例：1,200　を　1.200へ
@@ -194,7 +194,7 @@ namespace JalreZa
                 surl = surl + minmaxKUGIRI + surl;
             }
 
-            string[] ss_minmax = surl.Split(minmaxKUGIRI.ToCharArray());
+            string[] ss_minmax = surl.Split(new string[] { minmaxKUGIRI }, StringSplitOptions.None);
 
             //小数点は変換する。テキストにはhankaku_pointを表記している（テキスト記録用）
             //例：1,200　を　1.200へ
@@ -389,7 +389,7 @@ namespace JalreZa
 
                     if (textkun[j] == null) continue;
 
-                    int i = GENERIC.INTEGER.strTOint(textkun[j][bef_keycolumn], int.MinValue);
+                    int i = textkun[j].Length <= bef_keycolumn ? int.MinValue : GENERIC.INTEGER.strTOint(textkun[j][bef_keycolumn], int.MinValue);
                     if (textkun[j] != null && (i == int.MinValue || del.Contains(i) == false))
                     {
                         //Vキーでないことが明確なデータか削除対象でないならどんどん行追加
@@ -487,7 +487,7 @@ namespace JalreZa
                     int v_row = int.MinValue;
                     for (int j_key = bef_startrow; j_key <= rowkun.Count - 1; j_key++)
                     {
-                        if (GENERIC.INTEGER.strTOint(rowkun[j_key][bef_keycolumn], int.MinValue) == v_key)
+                        if (rowkun[j_key].Length > bef_keycolumn && GENERIC.INTEGER.strTOint(rowkun[j_key][bef_keycolumn], int.MinValue) == v_key)
                         {
                             v_row = j_key;
                             break;
@@ -695,8 +695,7 @@ namespace JalreZa
                             else
                             {
                                 //hexToint
-                                char mojikt = (char)Convert.ToInt32(before[j], 16);
-                                before[j] = mojikt.ToString();
+                                before[j] = string.Concat(before[j].Split(new string[] { OUTKUGIRI2 }, StringSplitOptions.None).Select(hex => ((char)Convert.ToInt32(hex, 16)).ToString()));
                             }
                         }
                         catch

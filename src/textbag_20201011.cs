@@ -34,7 +34,7 @@ namespace JalreZa
                 for (int c = 0; c != keycolumn && c < keycolumn; c++)
                 {
                     int a = rowtext.IndexOf(columnkugiri);
-                    if (a == -1) break;
+                    if (a == -1) { rowtext = ""; break; }
                     rowtext = rowtext.Substring(a + columnkugiri.Length);
                 }
                 string svalue=rowtext;
@@ -250,6 +250,7 @@ namespace JalreZa
                         mojiretu = function.intextConvert(false, mojiretu, クoutstring, クoutstring2, クrowkugiri, クcolumnkugiri);
                         chan_columns.Add(mojiretu);
                     }
+                    if (j >= クstartrow && chan_columns.Count > クkeycolumn && クdelete_key.Contains(GENERIC.INTEGER.strTOint(chan_columns[クkeycolumn], int.MinValue))) continue;
                     bef_rowcolumn.Add(chan_columns);
                 }
 
@@ -290,6 +291,7 @@ namespace JalreZa
                 int[] chan_keys = クchan_keyTOtitledata.Keys.ToArray<int>();
                 for (int j = 0; j <= chan_keys.Length - 1; j++)
                 {
+                    if (クdelete_key.Contains(chan_keys[j])) continue;
                     int row = int.MinValue;
                     for (; ; )
                     {
@@ -298,7 +300,7 @@ namespace JalreZa
 
                         for (int k = クstartrow; k <= bef_rowcolumn.Count - 1; k++)
                         {
-                            int bef_mojik = GENERIC.INTEGER.strTOint(bef_rowcolumn[k][クkeycolumn], int.MinValue);
+                            int bef_mojik = bef_rowcolumn[k].Count <= クkeycolumn ? int.MinValue : GENERIC.INTEGER.strTOint(bef_rowcolumn[k][クkeycolumn], int.MinValue);
                             if (bef_mojik == int.MinValue) continue;
                             if (bef_mojik != chan_keys[j]) continue;
 
@@ -349,7 +351,7 @@ namespace JalreZa
                     string[] strs = bef_rowcolumn[j].ToArray();
                     for (int k=0; k<=strs.Length-1; k++)
                     {
-                        strs[k] = function.intextConvert(true, strs[k], クoutstring, クoutstring2, クrowkugiri, クcolumnkugiri);
+                        strs[k] = function.intextConvert(true, strs[k] ?? "", クoutstring, クoutstring2, クrowkugiri, クcolumnkugiri);
                     }
 
                     newtexts[j] = string.Join(クcolumnkugiri, strs);
@@ -444,8 +446,7 @@ namespace JalreZa
                             else
                             {
                                 //hexToint
-                                char mojikt = (char)Convert.ToInt32(before[j], 16);
-                                before[j] = mojikt.ToString();
+                                before[j] = string.Concat(before[j].Split(new string[] { OUTKUGIRI2 }, StringSplitOptions.None).Select(hex => ((char)Convert.ToInt32(hex, 16)).ToString()));
                             }
                         }
                         catch

@@ -166,6 +166,13 @@ namespace JalreZa.Tests
             Assert.Equal(0, min2[salt]);
             Assert.Equal(double.PositiveInfinity, max2[salt]);
 
+            var onlyEnergy = new Dictionary<eiyo, double> { [energy] = 2700.5 };
+            Assert.True(CSVandDIC.csvANDdic(true, ref min, ref onlyEnergy, ref csv));
+            Assert.True(CSVandDIC.csvANDdic(false, ref min2, ref max2, ref csv));
+            Assert.Equal(2, min2.Count);
+            Assert.Equal(0, min2[salt]);
+            Assert.Equal(new[] { energy }, max2.Keys);
+
             string broken = "h,h,h,h,h,h,h,h\r\nエネルギー,kcal,x,1,エネルギー,kcal,1,1";
             Assert.False(CSVandDIC.csvANDdic(false, ref min2, ref max2, ref broken));
         }

@@ -78,6 +78,34 @@ namespace JalreZa.Tests
             Assert.Equal("x,=y\r\nz", again.item(4, "name", "ERR"));
             Assert.Equal("a,b", again.item(3, "name", "ERR"));
             Assert.Equal("2", again.item(2, "val", "ERR"));
+
+            // key in the second column, text ending with a row separator
+            const string KEYSECOND = "name,code\r\napple,1\r\n";
+            var second = Bag(KEYSECOND, 0, 1, 1, "\r\n", ",", "=", "-");
+            second.add(2, "name", "pear");
+            var back = Bag(second.save(KEYSECOND, "ERR"), 0, 1, 1, "\r\n", ",", "=", "-");
+            Assert.Equal("pear", back.item(2, "name", "ERR"));
+            Assert.Equal("apple", back.item(1, "name", "ERR"));
+        }
+
+        [Fact]
+        public void T3_older_copy_saves_and_loads_again()
+        {
+            const string OLD = "name||code\r\napple||1\r\nbanana||2\r\n";
+            var old = new textbag_20201011();
+            old.set(OLD, 0, 1, 1, "\r\n", "||", "=", "-");
+            old.add(3, "name", "a||b");
+            old.add(4, "colour", "red");
+            old.delete(2);
+            string text = old.save(OLD, "ERR");
+            Assert.DoesNotContain("banana", text);
+
+            var again = new textbag_20201011();
+            again.set(text, 0, 1, 1, "\r\n", "||", "=", "-");
+            Assert.Equal(new[] { 1, 3, 4 }, again.keys());
+            Assert.Equal("apple", again.item(1, "name", "ERR"));
+            Assert.Equal("a||b", again.item(3, "name", "ERR"));
+            Assert.Equal("red", again.item(4, "colour", "ERR"));
         }
     }
 }
