@@ -211,11 +211,11 @@ namespace JalreZa
                         }
                     case 2:
                         {
-                            return metabolicResult.yes;
+                            return k1;
                         }
                     case 3:
                         {
-                            return metabolicResult.yes;
+                            return k1;
                         }
                     default:
                         {

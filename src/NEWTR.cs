@@ -217,7 +217,7 @@ namespace JalreZa
                 }
 
 
-                if (HSdic != null && HSdic.ContainsKey(2) && HSdic[2] == 3 && HSdic.ContainsKey(11))
+                if (HSdic != null && HSdic.ContainsKey(2) && HSdic[2] == 3 && HSdic.ContainsKey(12))
                 {
                     Int32 int12 = HSdic[12];//上体起こし
                 }

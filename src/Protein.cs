@@ -177,27 +177,27 @@ namespace JalreZa
                     }
                     if ((is体たんぱく質percent))
                     {
-                        return _体たんぱく質percent;
+                        return double.IsNaN(_体たんぱく質percent) ? err : _体たんぱく質percent;
                     }
                     if ((is体重増加量kg))
                     {
-                        return _体重増加量kg;
+                        return double.IsNaN(_体重増加量kg) ? err : _体重増加量kg;
                     }
                     if ((is参照体重kg))
                     {
-                        return _参照体重kg;
+                        return double.IsNaN(_参照体重kg) ? err : _参照体重kg;
                     }
                     if ((is日常食混合たんぱく質の利用効率percent))
                     {
-                        return _日常食混合たんぱく質の利用効率percent;
+                        return double.IsNaN(_日常食混合たんぱく質の利用効率percent) ? err : _日常食混合たんぱく質の利用効率percent;
                     }
                     if ((is良質な動物性たんぱく質における維持必要量_gkg))
                     {
-                        return _良質な動物性たんぱく質における維持必要量_gkg;
+                        return double.IsNaN(_良質な動物性たんぱく質における維持必要量_gkg) ? err : _良質な動物性たんぱく質における維持必要量_gkg;
                     }
                     if ((is蓄積効率percent))
                     {
-                        return _蓄積効率percent;
+                        return double.IsNaN(_蓄積効率percent) ? err : _蓄積効率percent;
                     }
                     return err;
                 }
@@ -292,7 +292,7 @@ namespace JalreZa
                     }
                     double B_妊娠 = 0;
                     // 妊娠初期では妊婦による特別な摂取基準量の付加は考えられない
-                    if (addition.Equals("妊娠初期"))
+                    if (addition == null || addition.Equals("妊娠初期"))
                     {
                         B_妊娠 = 0;
                     }

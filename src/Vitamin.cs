@@ -70,7 +70,7 @@ namespace JalreZa
                 eiyokindlist.Add(new eiyo { name = "ビタミンＫ", tani = "μg" });
                 eiyokindlist.Add(new eiyo { name = "ビタミンＢ１", tani = "mg" });
                 eiyokindlist.Add(new eiyo { name = "ビタミンＢ２", tani = "mg" });
-                eiyokindlist.Add(new eiyo { name = "ナイアシン", tani = "m" });
+                eiyokindlist.Add(new eiyo { name = "ナイアシン", tani = "mg" });
                 eiyokindlist.Add(new eiyo { name = "ビタミンＢ６", tani = "mg" });
                 eiyokindlist.Add(new eiyo { name = "ビタミンＢ１２", tani = "μg" });
                 eiyokindlist.Add(new eiyo { name = "葉酸", tani = "μg" });
@@ -254,11 +254,11 @@ namespace JalreZa
                     double ansMAX = (myeiyo_max / _relative_count_max) * relative_eiyoMax;
                     if (minTRUEmaxFALSE)
                     {
-                        return ansMIN;
+                        return double.IsNaN(ansMIN) ? err : ansMIN;
                     }
                     else
                     {
-                        return ansMAX;
+                        return double.IsNaN(ansMAX) ? err : ansMAX;
                     }
                 }
                 catch

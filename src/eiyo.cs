@@ -30,7 +30,7 @@ namespace JalreZa
 			}
 
 			eiyo other = (eiyo)obj;
-			if (name.Equals(other.name) && tani.Equals(other.tani))
+			if (string.Equals(name, other.name) && string.Equals(tani, other.tani))
 			{
 				return true;
 			}

@@ -189,6 +189,8 @@ namespace JalreZa.Tests
             salt.TextConvert_fromtext(E("食塩相当量", "g").TextConvert_totext());
             Assert.Equal(E("食塩相当量", "g"), salt);
             Assert.Equal("食塩相当量(g)", salt.nametani);
+            Assert.False(new eiyo { name = "食塩相当量" }.Equals(salt));
+            Assert.True(new eiyo().Equals(new eiyo()));
 
             var money = new decimalstring { str = "12.50" };
             Assert.Equal(12.5m, money.dec);

@@ -54,6 +54,8 @@ namespace JalreZa.Tests
             Assert.Equal(METABOLIC.metabolicResult.yes, METABOLIC.isMetabolic("だん性", 90, true, 150, 50, 130, 70, 90));
             // only blood sugar: maybe
             Assert.Equal(METABOLIC.metabolicResult.maybe, METABOLIC.isMetabolic("だん性", 90, true, 100, 50, 120, 70, 110));
+            // waist not measured: two out of range stay maybe
+            Assert.Equal(METABOLIC.metabolicResult.maybe, METABOLIC.isMetabolic("だん性", double.NaN, true, 150, 50, 130, 70, 90));
             // nothing measured counts as maybe for each part when maybe counts
             Assert.Equal(METABOLIC.metabolicResult.yes, METABOLIC.isMetabolic("女性", 95, false, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN));
         }
@@ -112,6 +114,9 @@ namespace JalreZa.Tests
             Assert.Equal(isable.none_able, NEWTR.ADL_QUESTION.Eventable(Answers(3, (10, 1), (12, 1)), "上体起こし").isable_get());
             Assert.Equal(isable.none_able, NEWTR.ADL_QUESTION.Eventable(Answers(1), "開眼片足立ち").isable_get());
             Assert.Equal("被測定者の状態により、慎重な検討を要する。", NEWTR.ADL_QUESTION.Eventable(Answers(2, (2, 1)), "握力").caution_get());
+            var noQ12 = Answers(3);
+            noQ12.Remove(12);
+            Assert.Equal(isable.able, NEWTR.ADL_QUESTION.Eventable(noQ12, "握力").isable_get());
         }
 
         [Fact]

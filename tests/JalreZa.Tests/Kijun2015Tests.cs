@@ -24,6 +24,11 @@ namespace JalreZa.Tests
             Assert.Equal((0.034 * 50 + 3.538) * 1000 / 4.186, KIJUN.BASAL_METABOLIC_RATE.Schofield("女性", 160, 50, 40, -1), 6);
             Assert.Equal(-1, KIJUN.BASAL_METABOLIC_RATE.FAO_WHO_UNU("だん性", 170, 65, 17, -1));
             Assert.Equal(-1, KIJUN.BASAL_METABOLIC_RATE.国立健康栄養研究所("男性", 170, 65, 30, -1));
+            Assert.Equal((36.4 * 50 - 104.6 * 1.6 + 3619) / 4.186, KIJUN.BASAL_METABOLIC_RATE.FAO_WHO_UNU("女性", 160, 50, 40, -1), 6);
+            // under 18 only two formulas apply; an unknown sex has none
+            Assert.Equal(KIJUN.BASAL_METABOLIC_RATE.国立健康栄養研究所("だん性", 170, 65, 17, -1), KIJUN.BASAL_METABOLIC_RATE.minORmax("だん性", 170, 65, 17, true, -1), 6);
+            Assert.Equal(KIJUN.BASAL_METABOLIC_RATE.Harris_Benedict("だん性", 170, 65, 17, -1), KIJUN.BASAL_METABOLIC_RATE.minORmax("だん性", 170, 65, 17, false, double.NaN), 6);
+            Assert.Equal(-1, KIJUN.BASAL_METABOLIC_RATE.minORmax("男性", 170, 65, 30, true, -1));
         }
 
         [Fact]
@@ -112,6 +117,8 @@ namespace JalreZa.Tests
             Assert.Equal(20, man[E("食物繊維", "g")].min);
             Assert.Equal(double.PositiveInfinity, man[E("食物繊維", "g")].max);
             Assert.Equal(6.5, man[E("鉄", "mg")].min);
+            Assert.Equal(3000, man[E("カリウム", "mg")].min);
+            Assert.Equal(double.PositiveInfinity, man[E("カリウム", "mg")].max);
 
             Dictionary<eiyo, minmaxdbl> woman = KIJUN.OLD_FIVE_EIYO.eiyoTOminmax("女性", 30, true, "妊娠中期", new minmaxdbl { min = 1800, max = 2200 });
             Assert.Equal(0.00045 * 1800 + 0.2, woman[E("ビタミンＢ１", "mg")].min, 9);

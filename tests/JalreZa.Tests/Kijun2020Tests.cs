@@ -56,6 +56,7 @@ namespace JalreZa.Tests
             Assert.Equal(14.04, PROTEIN.calc.維持必要量への授乳婦における付加量_AdditionalAmountInLactatingWomenToMaintenanceRequirements("授乳", PROTEIN.DEFAULT_母乳中たんぱく質量_ProteinMassInBreastMilk, PROTEIN.DEFAULT_食事性たんぱく質から母乳たんぱく質への変換効率_EfficiencyOfConversionFromDietaryProteinToBreastMilkProtein), 2);
             Assert.Equal(0, PROTEIN.calc.維持必要量への授乳婦における付加量_AdditionalAmountInLactatingWomenToMaintenanceRequirements("妊娠後期", 9.828, 70));
             Assert.Equal(8.16, PROTEIN.calc.たんぱく質蓄積量_AmountOfProteinAccumulated(50, 0, 0, 30, "妊娠後期"));
+            Assert.Equal(PROTEIN.calc.たんぱく質蓄積量_AmountOfProteinAccumulated(35.6, 3.6, 14.6, 10, ""), PROTEIN.calc.たんぱく質蓄積量_AmountOfProteinAccumulated(35.6, 3.6, 14.6, 10, null));
             Assert.Equal(-1, PROTEIN.諸情報(bag, "男性", 10, true, true, false, false, false, false, false, -1));
             Assert.Equal(-1, PROTEIN.諸情報(bag, "だん性", 30, true, true, false, false, false, false, false, -1));
         }
