@@ -68,7 +68,7 @@ namespace JalreZa
                 }
                 ans_codearrarr.Add(arr3);
                 codearr = arr3;
-            } while (arr3.Count != 0);
+            } while (arr3.Count != 0 && ans_codearrarr.Count <= HSbag.keys().Length); //料理の数より深いなら、料理が自身を含んでいる
             return ans_codearrarr;
         }
         public static int[][] dishLevel(textbag HSbag)

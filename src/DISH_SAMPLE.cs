@@ -67,6 +67,7 @@ namespace JalreZa
             string[][] arrarr = new string[arr.Length][];
             for (int i = 0; i <= arr.Length - 1; i++)
             {
+                if (arr[i].Length == 0) { arrarr[i] = new string[0]; continue; }
                 string removeendtext = arr[i].Substring(0, arr[i].Length - 1);
                 string endkugiri = arr[i].Substring(arr[i].Length - 1);
                 string[] temparr2 = removeendtext.Split(endkugiri.ToCharArray());

@@ -55,7 +55,8 @@ namespace JalreZa
 				for (int i = 0; i <= arr_txt.Length - 1; i++)
 				{
 
-					arr_txt[i] = objTOtext(HSarr[i], err);
+					arr_txt[i] = objTOtext(HSarr[i], null);
+					if (arr_txt[i] == null) { return err; }
 
 				}
 				char delimiter = GENERIC.STRING.notHASstring(string.Join("", arr_txt));
@@ -79,6 +80,7 @@ namespace JalreZa
 				{
 					arr[i] = new shopping_history();
 					arr[i] = textTOobj(texts[i], null);
+					if (arr[i] == null) { return err; }
 				}
 				return arr;
 			}
@@ -144,6 +146,7 @@ namespace JalreZa
 				//--DELIMITER + Version			は     	共通処理によって取り出したとする
 
 				//文字列をDELIMITER で分割
+				if (HStext.Length == 0) { return false; }
 				string delimiterstr = HStext.Substring(HStext.Length - 1);
 				string[] texts = HStext.Substring(0, HStext.Length - 1).Split(delimiterstr.ToCharArray());
 

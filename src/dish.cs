@@ -75,7 +75,7 @@ namespace JalreZa
             {
                 if ((value != null) && value.Equals("（データなし）"))
                 {
-                    p_name = "";
+                    value = "";
                 }
                 p_name = value;
             }
@@ -95,7 +95,7 @@ namespace JalreZa
             {
                 if ((value != null) && value.Equals("（データなし）"))
                 {
-                    p_ryaku = "";
+                    value = "";
                 }
                 p_ryaku = value;
             }

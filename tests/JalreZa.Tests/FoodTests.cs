@@ -137,6 +137,10 @@ namespace JalreZa.Tests
             Assert.Equal(new[] { 102, 104, 105, 142, 144, 173, 174, 180, 206 }, levels[0]);
             Assert.Equal(new[] { 207 }, levels[1]);
             Assert.Equal(new[] { 208 }, levels[2]);
+
+            // 207 and 208 inside each other: both end above every other dish
+            Assert.True(DISH.add_dish(ref bag, 207, Made((true, 208, 1, 1))));
+            Assert.Equal(new[] { 207, 208 }, DISH.dishLevel(bag).Last().OrderBy(c => c));
         }
 
         [Fact]
@@ -210,6 +214,8 @@ namespace JalreZa.Tests
             Assert.Equal(new[] { "米" }, DISH_SAMPLE.junban_arrarr(bag, "材料（末尾絵を区切り文字として配列変換）")[0]);
             Assert.Equal("0.3", DISH_SAMPLE.junban_arr(bag, "脂質(g)")[0]);
             Assert.StartsWith("第１出版", DISH_SAMPLE.junban_arr(bag, "出典")[16]);
+            bag.add(18, "料理名", "白湯");
+            Assert.Empty(DISH_SAMPLE.junban_arrarr(bag, "材料（末尾絵を区切り文字として配列変換）")[17]);
         }
     }
 }
