@@ -18,7 +18,7 @@ namespace JalreZa
             {
                 byte[] b = new byte[4];
                 RandomNumberGenerator.Create().GetBytes(b);
-                return Math.Abs(BitConverter.ToInt32(b, 0)) / ((double)int.MaxValue);
+                return (BitConverter.ToInt32(b, 0) & int.MaxValue) / ((double)int.MaxValue);
             }
 
             public static double strTOdbl(string HStext, double err)

@@ -12,7 +12,7 @@ namespace JalreZa
                 bool HSret = false;
                 for (int i = 0; i <= HSarr.Length - 1; i++)
                 {
-                    if (HSarr[i].Equals(HStext))
+                    if (string.Equals(HSarr[i], HStext))
                     {
                         return true;
                     }

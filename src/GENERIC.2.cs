@@ -72,10 +72,10 @@ namespace JalreZa
 
                 for (ii = 0; ii <= HSarr.Length - 1; ii++)
                 {
-                    if (HSarr[ii] != null && HSarr[ii].Equals("") == false) { _mincount = ii + 1; }
+                    if (HSarr[ii] != null && HSarr[ii].Equals("") == false) { _mincount = Math.Max(_mincount, ii + 1); }
                 }
                 string[] result = new string[_mincount];
-                for (ii = 0; ii <= result.Length - 1; ii++)
+                for (ii = 0; ii <= result.Length - 1 && ii <= HSarr.Length - 1; ii++)
                 {
                     result[ii] = HSarr[ii];
                 }
@@ -182,7 +182,7 @@ namespace JalreZa
                         string hh = "";
                         while (hh.Length != count)
                         {
-                            int rand = r.Next(0, list.Count - 1);
+                            int rand = r.Next(0, list.Count);
                             hh = hh + list[rand];
                         }
                         if (HStext.IndexOf(hh) == -1) { return hh; }
@@ -206,7 +206,7 @@ namespace JalreZa
                 hoge = Math.Min(hoge, HStmptext.Length - 1);
 
                 char HSsokonasi = HStmptext.ToCharArray()[hoge];
-                while (HStext.IndexOf(HSsokonasi) != -1 || Char.IsControl(HSsokonasi)) { HSsokonasi++; }//削除する為の文字列が、もともとのテキストにあった場合は、見つからない文字が入るまでループ
+                while (HStmptext.IndexOf(HSsokonasi) != -1 || Char.IsControl(HSsokonasi)) { HSsokonasi++; }//削除する為の文字列が、もともとのテキストにあった場合は、見つからない文字が入るまでループ
                 return HSsokonasi;
             }
             /// <summary>

@@ -27,7 +27,7 @@ namespace JalreZa
                 }
                 public static languagestring 上記Aを削除しますか(string Atext)
                 {
-                    return new languagestring() { Japanese = "上記" + Atext + "を削除しますか？", English = "Delete the above " + Atext + "?", Spain = "Eliminar la anterior " + Atext + "?", ChineseSimplified = "上記の" + Atext + "を削除しますか？", ChineseTraditional = "刪除上面的" + Atext + "？" };
+                    return new languagestring() { Japanese = "上記" + Atext + "を削除しますか？", English = "Delete the above " + Atext + "?", Spain = "Eliminar la anterior " + Atext + "?", ChineseSimplified = "删除上面的" + Atext + "？", ChineseTraditional = "刪除上面的" + Atext + "？" };
                 }
                 public static languagestring 所定ソフト_A_の起動に失敗しました(string A)
                 {
@@ -359,7 +359,7 @@ namespace JalreZa
                 }
                 public static languagestring ビタミン()
                 {
-                    return new languagestring() { Japanese = "ビタミン" ,English="La vitamina", Spain= "La vitamina", ChineseSimplified="维他命", ChineseTraditional="維他命" };
+                    return new languagestring() { Japanese = "ビタミン" ,English="Vitamin", Spain= "La vitamina", ChineseSimplified="维他命", ChineseTraditional="維他命" };
                 }
                 public static languagestring ミネラル()
                 {

@@ -51,7 +51,9 @@ namespace JalreZa
                     _i++;
                 }
 
+                if (_i == 0) { return err; }
                 string bytearrbinStrJoin = string.Join("", _bytearrbinStr);
+                if (bytearrbinStrJoin.Length == 0) { return ""; }
 
                 while ((bytearrbinStrJoin.Length % _i != 0))
                 {

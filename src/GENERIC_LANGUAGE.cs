@@ -106,7 +106,7 @@ namespace JalreZa
                 }
                 public static languagestring ファイルを作成()
                 {
-                    return new languagestring { Japanese = "ファイルを作成", English = "Create File", ChineseSimplified = "建立档案", ChineseTraditional = "打開文件", Spain = "Crea un archivo" };
+                    return new languagestring { Japanese = "ファイルを作成", English = "Create File", ChineseSimplified = "建立档案", ChineseTraditional = "建立檔案", Spain = "Crea un archivo" };
                 }
                 public static languagestring 酒量()
                 {
@@ -118,7 +118,7 @@ namespace JalreZa
                 }
                 public static languagestring 合計()
                 {
-                    return new languagestring { Japanese = "合計", English = "Total", ChineseSimplified = "总", ChineseTraditional = "總", Spain = "總" };
+                    return new languagestring { Japanese = "合計", English = "Total", ChineseSimplified = "总", ChineseTraditional = "總", Spain = "Total" };
                 }
                 public static languagestring アルコール()
                 {
@@ -214,7 +214,7 @@ namespace JalreZa
                         ChineseTraditional = "請選擇 " + A,
                         ChineseSimplified = "请选择 " + A,
                         English = "Please select " + A,
-                        Spain = "Please select " + A,
+                        Spain = "Por favor seleccione " + A,
                         Japanese = A + "を選択してください"
                     };
                 }
@@ -379,11 +379,11 @@ namespace JalreZa
                 }
                 public static languagestring 左記の日付に実行した身体活動()
                 {
-                    return new languagestring { Japanese = "左記の日付に実行した身体活動", English = "左側の日付に実行された身体活動", ChineseSimplified = "在左侧日期进行的身体活动", ChineseTraditional = "在左側日期進行的身體活動", Spain = "Actividad física realizada en la fecha de la izquierda." };
+                    return new languagestring { Japanese = "左記の日付に実行した身体活動", English = "Physical activity performed on the date on the left", ChineseSimplified = "在左侧日期进行的身体活动", ChineseTraditional = "在左側日期進行的身體活動", Spain = "Actividad física realizada en la fecha de la izquierda." };
                 }
                 public static languagestring これまでの記録()
                 {
-                    return new languagestring { Japanese = "これまでの記録", English = "Past records", Spain = "これまでの記録", ChineseSimplified = "过去的记录", ChineseTraditional = "過去的記錄" };
+                    return new languagestring { Japanese = "これまでの記録", English = "Past records", Spain = "Registros anteriores", ChineseSimplified = "过去的记录", ChineseTraditional = "過去的記錄" };
                 }
                 public static languagestring 体脂肪率()
                 {
@@ -504,7 +504,7 @@ namespace JalreZa
                 }
                 public static languagestring 料理名()
                 {
-                    return new languagestring { Japanese = "料理名", ChineseSimplified = "库克名字", ChineseTraditional = "庫克名字", English = "Dish name", Spain = "Nombre de cocinero" };
+                    return new languagestring { Japanese = "料理名", ChineseSimplified = "菜名", ChineseTraditional = "菜名", English = "Dish name", Spain = "Nombre del plato" };
                 }
                 public static languagestring その他の情報を入力してください()
                 {

@@ -175,7 +175,7 @@ namespace JalreZa
                 int prime, i, existPrime;
                 Dictionary<int, int> ret = new Dictionary<int, int>();
 
-                for (prime = 2; !ret.ContainsKey(MAXnumber); prime++)
+                for (prime = 2; ret.Count < MAXnumber; prime++)
                 {
                     bool isNotPrime = true;
                     for (i = 1; ret.ContainsKey(i); i++)
@@ -209,7 +209,7 @@ namespace JalreZa
                 int step = 0;
                 int maxturn = HSnumber;
 
-                int number = Math.Abs(HSnumber) + 1;
+                int number = Math.Max(Math.Abs(HSnumber), 1);
 
                 do
                 {

@@ -94,6 +94,7 @@ namespace JalreZa
                 {
                 }
             }
+            if (key == int.MinValue) { return err; }
             string pattern_ss = HSobj.item(key, LIFEGAME.TITLE_PATTERN, "");
             string[] patt_sara = pattern_ss.Split(LIFEGAME.PATTERN_RETURN.ToCharArray());
             bool[][] result = new bool[patt_sara.Length][];

@@ -71,7 +71,7 @@ namespace JalreZa.Tests
             bool[][] light = LIFEGAME.NameToPattern(bag, "信号灯", true, null);
             Assert.Equal(7, light.Length);
             Assert.All(light, row => Assert.Equal(7, row.Length));
-            Assert.Equal(new[] { new bool[0] }, LIFEGAME.NameToPattern(bag, "宇宙船", true, null));
+            Assert.Null(LIFEGAME.NameToPattern(bag, "宇宙船", true, null));
         }
 
         [Fact]
@@ -130,6 +130,11 @@ namespace JalreZa.Tests
             Assert.Equal("だん性", In("pl-PL", () => GENERIC.STRING.language_translation(false, "だん性")));
             Assert.Equal("エネルギー", In("en-US", () => GENERIC.STRING.language_translation(true, "Energy")));
             Assert.Equal("Peso (kg)", In("es-ES", () => GENERIC.STRING.LANGUAGE.体重().str()));
+            Assert.Equal("建立檔案", In("zh-TW", () => GENERIC.STRING.LANGUAGE.ファイルを作成().str()));
+            Assert.Equal("Physical activity performed on the date on the left", In("en-US", () => GENERIC.STRING.LANGUAGE.左記の日付に実行した身体活動().str()));
+            Assert.Equal("Registros anteriores", In("es-ES", () => GENERIC.STRING.LANGUAGE.これまでの記録().str()));
+            Assert.Equal("Nombre del plato", In("es-ES", () => GENERIC.STRING.LANGUAGE.料理名().str()));
+            Assert.Equal("菜名", In("zh-CN", () => GENERIC.STRING.LANGUAGE.料理名().str()));
             Assert.True(In("zh-TW", () => GENERIC.LANGUAGE.isChineseTraditional().ToString()) == "True");
             Assert.True(In("zh-CN", () => GENERIC.LANGUAGE.isChineseSimplified().ToString()) == "True");
             Assert.True(In("pl-PL", () => GENERIC.LANGUAGE.isPolski().ToString()) == "True");
@@ -175,6 +180,11 @@ namespace JalreZa.Tests
             Assert.False(GENERIC.BOOLEAN.Contains(new[] { "a" }, "b"));
             Assert.Equal(new List<string> { "b", "a" }, GENERIC.STRING.distinct(new List<string> { "b", "a", "b" }));
             Assert.Equal(new[] { "a", "", "c" }, GENERIC.STRING.arrcut(new[] { "a", "", "c", "", null }, 0));
+            Assert.Equal(new[] { "a", "" }, GENERIC.STRING.arrcut(new[] { "a", "", "" }, 2));
+            Assert.Equal(new[] { "a", null, null }, GENERIC.STRING.arrcut(new[] { "a" }, 3));
+            Assert.Equal("", GENERIC.STRING.bytearrTO2powerN(new byte[0], 16, "0123".ToCharArray(), "ERR"));
+            Assert.Equal(8, GENERIC.INTEGER.Collatz_problem(6, true));
+            Assert.Equal(16, GENERIC.INTEGER.Collatz_problem(6, false));
             Assert.Equal(new[] { "1.5", "2" }, GENERIC.STRING.dblarrTOstrarr(new[] { 1.5, 2 }, "."));
             Assert.Equal("x", GENERIC.STRING.trydic(new Dictionary<int, string>(), 3, "x"));
             Assert.Equal(new[] { "a", "b<c>d" }, GENERIC.STRING.textTOarrAB("a,b<c>d", "<", ","));
