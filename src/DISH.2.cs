@@ -39,6 +39,7 @@ namespace JalreZa
             List<List<int>> ans_codearrarr = new List<List<int>>();
             ans_codearrarr.Add(codearr);
             List<int> arr3;
+            int dishcount = HSbag.keys().Length;
             do
             {
                 arr3 = new List<int>();
@@ -68,7 +69,7 @@ namespace JalreZa
                 }
                 ans_codearrarr.Add(arr3);
                 codearr = arr3;
-            } while (arr3.Count != 0 && ans_codearrarr.Count <= HSbag.keys().Length); //料理の数より深いなら、料理が自身を含んでいる
+            } while (arr3.Count != 0 && ans_codearrarr.Count <= dishcount); //料理の数より深いなら、料理が自身を含んでいる
             return ans_codearrarr;
         }
         public static int[][] dishLevel(textbag HSbag)
