@@ -381,22 +381,22 @@ namespace JalreZa
                 /// <summary>ハッシュ値SHA512を求めます</summary>
                 public static string SHA512(string HStext)
                 {
-                    byte[] Hbf = Encoding.UTF8.GetBytes(HStext);
-                    return BitConverter.ToString(System.Security.Cryptography.SHA512.Create().ComputeHash(Hbf)).ToLower().Replace("-", "");
+                    byte[] HSbyte = Encoding.UTF8.GetBytes(HStext);
+                    return BitConverter.ToString(System.Security.Cryptography.SHA512.Create().ComputeHash(HSbyte)).ToLower().Replace("-", "");
                 }
                 public static string SHA512_2048(string HStext)
                 {
-                    byte[] Hbf = Encoding.UTF8.GetBytes(HStext);
-                    byte[] HSbfarr = System.Security.Cryptography.SHA512.Create().ComputeHash(Hbf);
-                    char[] Hchararr = new char[] { 'g', 'h', 'j', 'k', 'm', 'n', 'p', 'q', 'r', 's', 't', 'u', 'v', 'x', 'y', 'z', 'G', 'H', 'J', 'K', 'L', 'M', 'N', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X', 'Y', 'Z', 'a', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'b', 'c' };
-                    return STRING.bytearrTO2powerN(HSbfarr, 2048, Hchararr, "");
+                    byte[] HSbyte = Encoding.UTF8.GetBytes(HStext);
+                    byte[] HShash = System.Security.Cryptography.SHA512.Create().ComputeHash(HSbyte);
+                    char[] HSchararr = new char[] { 'g', 'h', 'j', 'k', 'm', 'n', 'p', 'q', 'r', 's', 't', 'u', 'v', 'x', 'y', 'z', 'G', 'H', 'J', 'K', 'L', 'M', 'N', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X', 'Y', 'Z', 'a', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'b', 'c' };
+                    return STRING.bytearrTO2powerN(HShash, 2048, HSchararr, "");
                 }
                 public static string SHA512_1024(string HStext)
                 {
-                    byte[] Hbf = Encoding.UTF8.GetBytes(HStext);
-                    byte[] HSbfarr = System.Security.Cryptography.SHA512.Create().ComputeHash(Hbf);
-                    char[] Hchararr = new char[] { 'g', 'h', 'j', 'k', 'm', 'n', 'p', 'q', 'r', 's', 't', 'u', 'v', 'x', 'y', 'z', 'G', 'H', 'J', 'K', 'L', 'M', 'N', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X' };
-                    return STRING.bytearrTO2powerN(HSbfarr, 1024, Hchararr, "");
+                    byte[] HSbyte = Encoding.UTF8.GetBytes(HStext);
+                    byte[] HShash = System.Security.Cryptography.SHA512.Create().ComputeHash(HSbyte);
+                    char[] HSchararr = new char[] { 'g', 'h', 'j', 'k', 'm', 'n', 'p', 'q', 'r', 's', 't', 'u', 'v', 'x', 'y', 'z', 'G', 'H', 'J', 'K', 'L', 'M', 'N', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X' };
+                    return STRING.bytearrTO2powerN(HShash, 1024, HSchararr, "");
                 }
             }
             public static class CommonKeyCryptography2
@@ -408,43 +408,41 @@ namespace JalreZa
                         if (TOango)
                         {
                             //暗号化
-                            int HSchatto = (int)((DOUBLE.random0to1() * 1000d) % 1d);
-                            if (HSchatto != 0)
+                            int HSmethod = (int)((DOUBLE.random0to1() * 1000d) % 1d);
+                            if (HSmethod != 0)
                             {
                                 return err;
                             }
-                            string Hstrt = No0(true, HStext, HSpassword, "");
-                            if (Hstrt == null || Hstrt.Length == 0)
+                            string HSango = No0(true, HStext, HSpassword, "");
+                            if (HSango == null || HSango.Length == 0)
                             {
                                 return err;
                             }
-                            string Hincount = Convert.ToString(HSchatto);
-                            char Hchr = STRING.notHASstring(Hstrt + Hincount);
-                            string Hret = Hstrt + Hchr.ToString() + Hincount + Hchr.ToString();
-                            return Hret;
+                            string HSmethodtext = Convert.ToString(HSmethod);
+                            char HSkugiri = STRING.notHASstring(HSango + HSmethodtext);
+                            return HSango + HSkugiri.ToString() + HSmethodtext + HSkugiri.ToString();
                         }
                         else
                         {
                             //復号化
-                            string HSstrto = HStext.Substring(HStext.Length - 1);
-                            string[] historyarr = HStext.Substring(0, HStext.Length - 1).Split(HSstrto.ToCharArray());
-                            string Hret = historyarr[0];
-                            string Hnum = historyarr[1];
-                            int Hint = INTEGER.strTOint(Hnum, int.MinValue);
-                            if (Hint == int.MinValue)
+                            string HSkugiri = HStext.Substring(HStext.Length - 1);
+                            string[] HSarr = HStext.Substring(0, HStext.Length - 1).Split(HSkugiri.ToCharArray());
+                            string HSango = HSarr[0];
+                            int HSmethod = INTEGER.strTOint(HSarr[1], int.MinValue);
+                            if (HSmethod == int.MinValue)
                             {
                                 return err;
                             }
-                            string Hrettmp = err;
-                            if(Hint == 0)
+                            string HSret = err;
+                            if(HSmethod == 0)
                             {
-                                Hrettmp = No0(false, Hret, HSpassword, "");
-                                if (Hrettmp == null || Hrettmp.Length == 0)
+                                HSret = No0(false, HSango, HSpassword, "");
+                                if (HSret == null || HSret.Length == 0)
                                 {
                                     return err;
                                 }
                             }
-                            return Hrettmp;
+                            return HSret;
                         }
                     }
                     catch
@@ -459,50 +457,41 @@ namespace JalreZa
                     {
                         if (TOango)
                         {
-                            int HSchatto;
+                            int HSround;
                             while (true)
                             {
-                                HSchatto = (int)((DOUBLE.random0to1() * 1000d) % 256d);
-                                if (Convert.ToInt32(Convert.ToString(HSchatto, 16), 16) == HSchatto)
+                                HSround = (int)((DOUBLE.random0to1() * 1000d) % 256d);
+                                if (Convert.ToInt32(Convert.ToString(HSround, 16), 16) == HSround)
                                 {
                                     break;
                                 }
                             }
-                            string Hkee = HSpassword;
-                            for (int i = 0; i <= HSchatto + 1000; i++)
+                            string HSkey = HSpassword;
+                            for (int i = 0; i <= HSround + 1000; i++)
                             {
-                                Hkee = STRING.strTOhash512(Hkee);
+                                HSkey = STRING.strTOhash512(HSkey);
                             }
-                            string Hstrto = STRING.EncryptString(HStext, Hkee);
+                            string HSango = STRING.EncryptString(HStext, HSkey);
 
-
-
-                            string H1bitto = Convert.ToString(HSchatto, 16);//16進数にして表示
-                            while (H1bitto.Length != 2)
+                            string HSroundhex = Convert.ToString(HSround, 16);//16進数にして表示
+                            while (HSroundhex.Length != 2)
                             {
-                                H1bitto = "0" + H1bitto;
+                                HSroundhex = "0" + HSroundhex;
                             }
-                            string Hretto = Hstrto + H1bitto;
-                            return Hretto;
+                            return HSango + HSroundhex;
                         }
                         else
                         {
-                            string Hstrto = HStext.Substring(0, HStext.Length - 2);
-                            string Hteso = HStext.Substring(HStext.Length - 2);
+                            string HSango = HStext.Substring(0, HStext.Length - 2);
+                            int HSround = Convert.ToInt32(HStext.Substring(HStext.Length - 2), 16);
 
-                            string HStextto = Hstrto;
-                            int HSchatto = Convert.ToInt32(Hteso, 16);
-
-                            string HSrekato = HSpassword;
-                            for (int i = 0; i <= HSchatto + 1000; i++)
+                            string HSkey = HSpassword;
+                            for (int i = 0; i <= HSround + 1000; i++)
                             {
-                                HSrekato = STRING.strTOhash512(HSrekato);
+                                HSkey = STRING.strTOhash512(HSkey);
                             }
 
-
-                            string Hretto = STRING.DecryptString(HStextto, HSrekato);
-
-                            return Hretto;
+                            return STRING.DecryptString(HSango, HSkey);
                         }
                     }
                     catch

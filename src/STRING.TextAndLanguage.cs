@@ -18,11 +18,7 @@ namespace JalreZa
             /// <returns></returns>
             public static string listTOtext(List<string> HSobj, string kugiri)
             {
-                string[] obj = HSobj.ToArray();
-                string Two;
-
-                Two = string.Join(kugiri, obj);
-                return Two;
+                return string.Join(kugiri, HSobj.ToArray());
             }
             public static string textTOhash(string HStext)
             {
@@ -53,9 +49,8 @@ namespace JalreZa
 
                     result = HSarr[Hsrow][HScolumn];
                 }
-                catch(Exception HSe)
+                catch
                 {
-                    string err12 = HSe.Message;
                     return err;
                 }
                 return result;
@@ -93,26 +88,26 @@ namespace JalreZa
                 //AES
                 Aes aes = Aes.Create();
 
-                byte[] hs;
+                byte[] key;
                 byte[] iv;
-                GenerateKeyFromPassword(password, aes.KeySize, out hs, aes.BlockSize, out iv);
+                GenerateKeyFromPassword(password, aes.KeySize, out key, aes.BlockSize, out iv);
 
-                aes.Key = hs;
+                aes.Key = key;
                 aes.IV = iv;
                 RandomNumberGenerator r = RandomNumberGenerator.Create();
-                byte[] hs2 = new byte[aes.IV.Length];
-                r.GetBytes(hs2);
+                byte[] randomBytes = new byte[aes.IV.Length];
+                r.GetBytes(randomBytes);
                 r.Dispose();
                 for (int i = 0; i <= aes.IV.Length - 1; i++)
                 {
-                    aes.IV[i] = hs2[i];
+                    aes.IV[i] = randomBytes[i];
                 }
 
-                byte[] encryptedBytes = Encoding.UTF8.GetBytes(sourceString);
+                byte[] sourceBytes = Encoding.UTF8.GetBytes(sourceString);
                 ICryptoTransform encryptor = aes.CreateEncryptor();
-                byte[] d2 = encryptor.TransformFinalBlock(encryptedBytes, 0, encryptedBytes.Length);
+                byte[] encryptedBytes = encryptor.TransformFinalBlock(sourceBytes, 0, sourceBytes.Length);
                 encryptor.Dispose();
-                return Convert.ToBase64String(d2);
+                return Convert.ToBase64String(encryptedBytes);
             }
             /// <summary>
             /// AESで、暗号化された文字列を復号化
@@ -124,12 +119,12 @@ namespace JalreZa
             {
                 //AES
                 Aes aes = Aes.Create();
-                byte[] hs;
-                byte[] HSiv;
-                GenerateKeyFromPassword(password, aes.KeySize, out hs, aes.BlockSize, out HSiv);
+                byte[] key;
+                byte[] iv;
+                GenerateKeyFromPassword(password, aes.KeySize, out key, aes.BlockSize, out iv);
 
-                aes.Key = hs;
-                aes.IV = HSiv;
+                aes.Key = key;
+                aes.IV = iv;
 
                 byte[] encryptedBytes = Convert.FromBase64String(sourceString);
                 ICryptoTransform decryptor = aes.CreateDecryptor();
@@ -150,9 +145,9 @@ namespace JalreZa
             {
                 //パスワードから共有キーと初期化ベクタを作成する
                 //saltを決める
-                byte[] hs9999 = Encoding.UTF8.GetBytes("saltは必ず8バイト以上");
+                byte[] salt = Encoding.UTF8.GetBytes("saltは必ず8バイト以上");
                 //Rfc2898DeriveBytesオブジェクトを作成する
-                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(password, hs9999);
+                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(password, salt);
                 deriveBytes.IterationCount = 1000;
                 //共有キーと初期化ベクタを生成する
                 key = deriveBytes.GetBytes(keySize / 8);
@@ -201,11 +196,11 @@ namespace JalreZa
                 string HStmptext = HStext;
                 if (HStmptext == null || HStmptext.Length == 0) { HStmptext = Guid.NewGuid().ToString(); }
                 double d = GENERIC.DOUBLE.random0to1();
-                int hoge = (int)(d*(1.0*HStmptext.Length));
+                int index = (int)(d*(1.0*HStmptext.Length));
 
-                hoge = Math.Min(hoge, HStmptext.Length - 1);
+                index = Math.Min(index, HStmptext.Length - 1);
 
-                char HSsokonasi = HStmptext.ToCharArray()[hoge];
+                char HSsokonasi = HStmptext.ToCharArray()[index];
                 while (HStmptext.IndexOf(HSsokonasi) != -1 || Char.IsControl(HSsokonasi)) { HSsokonasi++; }//削除する為の文字列が、もともとのテキストにあった場合は、見つからない文字が入るまでループ
                 return HSsokonasi;
             }
@@ -248,12 +243,12 @@ namespace JalreZa
             public static string[][] textTOjagarr(string HStext, string KUGIRI)
             {
                 string[][] HSjag = null;
-                string[] HDDarr = HStext.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                HSjag = new string[HDDarr.Length][];
+                string[] HSrows = HStext.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                HSjag = new string[HSrows.Length][];
 
-                for (int hhh = 0; hhh <= HDDarr.Length - 1; hhh++)
+                for (int i = 0; i <= HSrows.Length - 1; i++)
                 {
-                    HSjag[hhh] = HDDarr[hhh].Split(new string[] { KUGIRI }, StringSplitOptions.None);
+                    HSjag[i] = HSrows[i].Split(new string[] { KUGIRI }, StringSplitOptions.None);
                 }
                 return HSjag;
             }
@@ -367,23 +362,22 @@ namespace JalreZa
             {
                 public static languagestring いちLotがxxのとき(string uunit, bool leftTRUErightFALSE)
                 {
-                    languagestring a1 = new languagestring();
+                    languagestring left = new languagestring();
                     
-                    languagestring a2 = new languagestring();
+                    languagestring right = new languagestring();
                     
-                    a1.Japanese = "１Ｌｏｔ＝";
-                    a2.Japanese = uunit + "のとき、";
-                    a1.English = "When 1Lot =";
-                    a2.English = uunit + ",";
-                    a1.ChineseTraditional = "當1手 = ";
-                    a2.ChineseTraditional = uunit + "、";
-                    a1.ChineseSimplified = "当1手 = ";
-                    a2.ChineseSimplified = uunit + "、";
-                    a1.Spain = "Cuando 1 lote =";
-                    a2.Spain = uunit + ",";
-                    if (leftTRUErightFALSE) { return a1; }
-                    else { return a2; }
-;
+                    left.Japanese = "１Ｌｏｔ＝";
+                    right.Japanese = uunit + "のとき、";
+                    left.English = "When 1Lot =";
+                    right.English = uunit + ",";
+                    left.ChineseTraditional = "當1手 = ";
+                    right.ChineseTraditional = uunit + "、";
+                    left.ChineseSimplified = "当1手 = ";
+                    right.ChineseSimplified = uunit + "、";
+                    left.Spain = "Cuando 1 lote =";
+                    right.Spain = uunit + ",";
+                    if (leftTRUErightFALSE) { return left; }
+                    else { return right; }
                 }
 
                 public static languagestring 体験版では広告をロードします_広告の再生が完了したとき_メニューの使用ができるようになります()
