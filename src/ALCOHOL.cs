@@ -108,8 +108,8 @@ namespace JalreZa
             {
                 int key = kindAandkindBtokey(HSobj, kindA, kindB, int.MinValue);
                 if (key== int.MinValue) { return err; }
-                double min= HSobj.item_double(key, T_alcoholPercentmin,".", 0.0);
-                double max= HSobj.item_double(key, T_alcoholPercentmax,".", 100.0);
+                double min= HSobj.item_double(key, T_alcoholPercentmin,POINT, 0.0);
+                double max= HSobj.item_double(key, T_alcoholPercentmax,POINT, 100.0);
                 min = Math.Max(min, 0.0);
                 max = Math.Min(max, 100.0);
                 if (minTRUEmaxFALSE) { return min; }

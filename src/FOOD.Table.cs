@@ -19,11 +19,11 @@ namespace JalreZa
         {
             food newdat = new food();
             newdat.bikou = HSbag.item(key, TITLE_BIKOU, "");
-            newdat.foodgroup = (int)HSbag.item_decimal(key, TITLE_GROUP, ".", int.MinValue);
+            newdat.foodgroup = (int)HSbag.item_decimal(key, TITLE_GROUP, POINT, int.MinValue);
             newdat.name = name(HSbag, key, jpTRUEenFALSE, "");
             newdat.grammeatari = GRAMME_ATARI;
 
-            newdat.minmaxkugiri = "_";
+            newdat.minmaxkugiri = MINMAXKUGIRI;
 
             string[] titles = HSbag.titles();
 
@@ -69,8 +69,8 @@ namespace JalreZa
             int[] keys = HSbag.keys();
             for (int i = 0; i <= keys.Length - 1; i++)
             {
-                string str_namejapanese = name(HSbag, keys[i], jpTRUEenFALSE, "");
-                dis[str_namejapanese] = keys[i];
+                string foodname = name(HSbag, keys[i], jpTRUEenFALSE, "");
+                dis[foodname] = keys[i];
             }
 
             return dis;
@@ -98,24 +98,24 @@ namespace JalreZa
             {
                 string HStitle = HSeiyo.name + "|" + HSeiyo.tani;
                 string item = HSbag.item(key, HStitle, err);
-                if (item.IndexOf("_") == -1)
+                if (item.IndexOf(MINMAXKUGIRI) == -1)
                 {
-                    item = item + "_" + item;
+                    item = item + MINMAXKUGIRI + item;
                 }
 
                 if (minTRUEmaxFALSE)
                 {
-                    item = item.Substring(0, item.IndexOf("_"));
+                    item = item.Substring(0, item.IndexOf(MINMAXKUGIRI));
                 }
                 else
                 {
-                    item = item.Substring(item.IndexOf("_") + "_".Length);
+                    item = item.Substring(item.IndexOf(MINMAXKUGIRI) + MINMAXKUGIRI.Length);
                 }
 
                 // 小数点位置を数値と同じ設定にする
-                string n3141592653589793 = 3.141592653589793.ToString();
-                n3141592653589793 = n3141592653589793.Substring(n3141592653589793.IndexOf("3") + 1, 1);
-                item = item.Replace(".", n3141592653589793);
+                string LocalePoint = 3.141592653589793.ToString();
+                LocalePoint = LocalePoint.Substring(LocalePoint.IndexOf("3") + 1, 1);
+                item = item.Replace(POINT, LocalePoint);
 
                 return item;
             }

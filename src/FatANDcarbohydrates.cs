@@ -45,7 +45,7 @@ namespace JalreZa
             public static void test()
             {
                 textbag bagobj = new textbag();
-                bagobj.set(DEFAULT(), 0, 1, 0, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
+                bagobj.set(DEFAULT(), TITLEROW, STARTROW, KEYCOLUMN, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
 
                 sexANDageANDeiyokindTOminmax(bagobj, "女性", 45, new eiyo { name = "n-6系脂肪酸", tani = "g" }, true, double.NaN);
                 additionANDeiyokindTOminmax(bagobj, new eiyo { name = "飽和脂肪酸", tani = "g" }, "妊娠中期", false, false, double.NaN);

@@ -85,13 +85,13 @@ namespace JalreZa
             public static void test()
             {
                 textbag bagobj1 = new textbag();
-                bagobj1.set(DEFAULT(), 0, 1, 0, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
+                bagobj1.set(DEFAULT(), TITLEROW, STARTROW, KEYCOLUMN, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
 
                 基礎代謝基準値または参照体重_BasalMetabolicReferenceValueOrReferenceWeight(bagobj1, "女性", 26, true, false, double.NaN);
                 基礎代謝基準値または参照体重_BasalMetabolicReferenceValueOrReferenceWeight(bagobj1, "だん性", 77, false, false, double.NaN);
 
                 textbag bagobj2 = new textbag();
-                bagobj2.set(DEFAULT_ENERGYADDITION(), 0, 1, 0, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
+                bagobj2.set(DEFAULT_ENERGYADDITION(), TITLEROW, STARTROW, KEYCOLUMN, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
                 string[] additions = new string[] { "妊娠初期", "授乳", "妊娠中期", "妊娠後期" };
                 for (int i = 0; i <= additions.Length - 1; i += 1)
                 {

@@ -113,13 +113,12 @@ namespace JalreZa
 
             public static double codeTOmets(textbag HSobj, int code, double err)
             {
-                return HSobj.item_double(code, TITLE_mets, ".", err);
+                return HSobj.item_double(code, TITLE_mets, POINT, err);
             }
 
             public static Dictionary<int, double> codeTOmets_dictionary(textbag HSobj, Dictionary<int, double> err)
             {
-                Dictionary<int, double> currencies = HSobj.dic_keyTOdouble(TITLE_mets, ".", err);
-                return currencies;
+                return HSobj.dic_keyTOdouble(TITLE_mets, POINT, err);
             }
 
             public static Dictionary<string, List<string>> BIGKINDtoSMLKIND(
@@ -135,7 +134,7 @@ namespace JalreZa
                 }
 
                 var cates = GENERIC.INTEGER.dickeyTOlist(cateBIG);
-                Dictionary<string, List<string>> big_富 = new Dictionary<string, List<string>>();
+                Dictionary<string, List<string>> bigTOsml = new Dictionary<string, List<string>>();
                 
 
                 for (int i = 0; i <= cates.Count - 1; i++)
@@ -143,19 +142,19 @@ namespace JalreZa
                     try
                     {
                         var tmp_sml = new List<string>();
-                        if ( big_富.ContainsKey(
+                        if ( bigTOsml.ContainsKey(
                             cateBIG[cates[i]]
                             ))
                         {
-                            tmp_sml = big_富[cateBIG[cates[i]]];
+                            tmp_sml = bigTOsml[cateBIG[cates[i]]];
                         }
                         tmp_sml.Add(cateSML[cates[i]]);
-                        big_富[cateBIG[cates[i]]] = tmp_sml; 
+                        bigTOsml[cateBIG[cates[i]]] = tmp_sml; 
 
                     }
                     catch { }
                 }
-                return big_富;
+                return bigTOsml;
             }
 
             public static List<int> codearr(textbag HSobj)

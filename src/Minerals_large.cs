@@ -57,7 +57,7 @@ namespace JalreZa
             public static void test()
             {
                 textbag bag = new textbag();
-                bag.set(DEFAULT(), 0, 1, 0, ROWKUGIRI, COLUMNKUGIRI, OUTSTRING, OUTSTRING2);
+                bag.set(DEFAULT(), TITLEROW, STARTROW, KEYCOLUMN, ROWKUGIRI, COLUMNKUGIRI, OUTSTRING, OUTSTRING2);
 
                 function.sexANDageTOtitlestring(bag, "女性", 37, "");
                 function.sexANDageTOtitlestring(bag, "女性", 90, "");

@@ -66,7 +66,7 @@ namespace JalreZa
 
 
                 textbag bagobj = new textbag();
-                bagobj.set(DEFAULT(), 0, 1, 0, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
+                bagobj.set(DEFAULT(), TITLEROW, STARTROW, KEYCOLUMN, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
 
 
 

@@ -52,7 +52,7 @@ namespace JalreZa
             public static void test()
             {
                 textbag bagobj = new textbag();
-                bagobj.set(DEFAULT(), 0, 1, 0, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
+                bagobj.set(DEFAULT(), TITLEROW, STARTROW, KEYCOLUMN, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
             }
 
             /// <summary>

@@ -60,7 +60,7 @@ namespace JalreZa
             {
                 // 検索の基本データ
                 textbag bagobj = new textbag();
-                bagobj.set(DEFAULT(), 0, 1, 0, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
+                bagobj.set(DEFAULT(), TITLEROW, STARTROW, KEYCOLUMN, ROWKUGIRI, COLUMNKUGIRI, OUTKUGIRI, OUTKUGIRI2);
 
                 // 栄養素の名前
                 List<eiyo> eiyokindlist = new List<eiyo>();
