@@ -74,16 +74,16 @@ namespace JalreZa
         }
         public static int[][] dishLevel(textbag HSbag)
         {
-            List<List<int>> debbugarr = new List<List<int>>();
+            List<List<int>> levels = new List<List<int>>();
             int[] keys = HSbag.keys();
             for (int I = 0; I <= keys.Length - 1; I++)
             {
                 int level = dishINdish(HSbag, keys[I]).Count - 2;
-                while (debbugarr.Count <= level) debbugarr.Add(new List<int>());
-                debbugarr[level].Add(keys[I]);
+                while (levels.Count <= level) levels.Add(new List<int>());
+                levels[level].Add(keys[I]);
             }
-            int[][] ans = new int[debbugarr.Count][];
-            for (int I = 0; I <= ans.Length - 1; I++) ans[I] = debbugarr[I].ToArray();
+            int[][] ans = new int[levels.Count][];
+            for (int I = 0; I <= ans.Length - 1; I++) ans[I] = levels[I].ToArray();
             return ans;
         }
 
@@ -497,14 +497,13 @@ namespace JalreZa
                 strarr[I][3] = Bmaxarr[I].ToString();
             }
 
-            string[] imidintt = new string[strarr.Length];
-            for (int I = 0; I <= imidintt.Length - 1; I++)
+            string[] lines = new string[strarr.Length];
+            for (int I = 0; I <= lines.Length - 1; I++)
             {
-                imidintt[I] = string.Join(",", strarr[I]);
+                lines[I] = string.Join(",", strarr[I]);
             }
 
-            string imidint = string.Join("\r\n", imidintt);
-            return imidint;
+            return string.Join("\r\n", lines);
         }
 
         List<string> calc_AorB = new List<string>();
@@ -700,8 +699,8 @@ namespace JalreZa
             kw_calc2 = new Dictionary<string, double>();
             int I_1;
             List<nameminmaxdbl> arr;
-            double min10;
-            double min11;
+            double minproduct;
+            double maxproduct;
             int I_K, loop2;
             double kw;
             double kw2;
@@ -729,26 +728,26 @@ namespace JalreZa
                 }
 
                 //確定した変換値のOrderChangeの順番で計算する
-                min10 = 1;
-                min11 = 1;
+                minproduct = 1;
+                maxproduct = 1;
                 for (loop2 = 0; loop2 <= arr.Count - 1; loop2++)
                 {
-                    min10 = min10 * arr[loop2].min;
-                    min11 = min11 * arr[loop2].max;
+                    minproduct = minproduct * arr[loop2].min;
+                    maxproduct = maxproduct * arr[loop2].max;
                 }
 
                 //回答に加える
                 if (kw_calc.ContainsKey(mainarr[I_1].name) == false)
                 {
-                    kw_calc[mainarr[I_1].name] = min10;
-                    kw_calc2[mainarr[I_1].name] = min11;
+                    kw_calc[mainarr[I_1].name] = minproduct;
+                    kw_calc2[mainarr[I_1].name] = maxproduct;
                 }
                 else
                 {
                     kw = kw_calc[mainarr[I_1].name];
-                    kw_calc[mainarr[I_1].name] = kw + min10;
+                    kw_calc[mainarr[I_1].name] = kw + minproduct;
                     kw2 = kw_calc2[mainarr[I_1].name];
-                    kw_calc2[mainarr[I_1].name] = kw2 + min11;
+                    kw_calc2[mainarr[I_1].name] = kw2 + maxproduct;
                 }
             }
 

@@ -27,7 +27,7 @@ namespace JalreZa
             private const string MINMAXKUGIRI = @"～";
             private const string TITLE_SEXandAGE = "性別および年代";
             private const string TITLE_基礎代謝基準値BasalMetabolicReferenceValue = "基礎代謝基準値(kcal/[kg_weight]/day)";
-            private const string TITLE_参照体重RateOrReferenceWeight = "参照体重(kg)";
+            private const string TITLE_参照体重ReferenceWeight = "参照体重(kg)";
             private const string TITLE_身体活動レベルPhysicalActivityLevel_LEFT = "身体活動レベル";
             private const string TITLE_体重増加量WeightGain = "体重増加量(kg/year)";
             private const string TITLE_エネルギー密度EnergyDensity = "エネルギー密度(kcal/g)";
@@ -167,7 +167,7 @@ namespace JalreZa
                     }
                     else
                     {
-                        ret = bagobj.item_double_minmax(GRP_sexandage, TITLE_参照体重RateOrReferenceWeight, POINT, MINMAXKUGIRI, minTRUEmaxFALSE, err);
+                        ret = bagobj.item_double_minmax(GRP_sexandage, TITLE_参照体重ReferenceWeight, POINT, MINMAXKUGIRI, minTRUEmaxFALSE, err);
                     }
                     return ret;
                 }
@@ -360,10 +360,10 @@ namespace JalreZa
                         {
                             A += 妊婦および授乳婦のエネルギー付加量_AmountOfEnergyAddedToPregnantAndNursingWomen;
                         }
-                        eiyo NAMu = new eiyo { name = "エネルギー", tani = "kcal" };
+                        eiyo energy = new eiyo { name = "エネルギー", tani = "kcal" };
                         return new Dictionary<eiyo, double>
                             {
-                                [NAMu] = A
+                                [energy] = A
                             };
                     }
                     catch

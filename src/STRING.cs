@@ -293,15 +293,12 @@ namespace JalreZa
 
             public static string[] filesINfolder(string folder, bool getsubfolder)
             {
-                System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(folder);
                 //getsubfolder == true ならサブフォルダ内のファイルも取得する
-                System.IO.SearchOption SO = System.IO.SearchOption.TopDirectoryOnly;
-                if (getsubfolder == true) { SO = System.IO.SearchOption.AllDirectories; }
+                System.IO.SearchOption option = System.IO.SearchOption.TopDirectoryOnly;
+                if (getsubfolder == true) { option = System.IO.SearchOption.AllDirectories; }
 
                 //path で指定したフォルダ内のすべてのファイル（ディレクトリは除く）のパスを取得する
-                string[] files = System.IO.Directory.GetFiles(folder, "*", SO);
-
-                return files;
+                return System.IO.Directory.GetFiles(folder, "*", option);
             }
 
             public static string strTOhash512(string HStext)

@@ -76,10 +76,8 @@ namespace JalreZa
 			string[] tmp = HStext.Substring(1).Split(delimiter.ToCharArray());
 			System.Array.Resize(ref tmp, System.Math.Max(tmp.Length, COUNT));
 
-			string name = tmp[NAME];
-			string tani = tmp[TANI];
-			p_name = name;
-			p_tani = tani;
+			p_name = tmp[NAME];
+			p_tani = tmp[TANI];
 		}
 	}
 }

@@ -438,12 +438,11 @@ namespace JalreZa
             //リストViewのキーで存在しなかったKeyなら、新行Keyで生成
 
             List<int> l_chankeys = new List<int>();
-            string[] gg = GENERIC.STRING.dickeyTOlist(chan).ToArray();
-            for (int j = 0; j <= gg.Length - 1; j++)
+            for (int j = 0; j <= chankeys.Length - 1; j++)
             {
                 try
                 {
-                    int i = chan_chankeyTOkey(gg[j], int.MinValue);
+                    int i = chan_chankeyTOkey(chankeys[j], int.MinValue);
                     if (i == int.MinValue || del.Contains(i)) continue;
                     l_chankeys.Add(i);
                 }
@@ -475,14 +474,13 @@ namespace JalreZa
             }
             //無条件どんどんセル生成
 
-            string[] chankeys2 = GENERIC.STRING.dickeyTOlist(chan).ToArray();
-            for (int j = 0; j <= chankeys2.Length - 1; j++)
+            for (int j = 0; j <= chankeys.Length - 1; j++)
             {
                 try
                 {
-                    int v_key = chan_chankeyTOkey(chankeys2[j], int.MinValue);
+                    int v_key = chan_chankeyTOkey(chankeys[j], int.MinValue);
                     if (del.Contains(v_key)) continue;
-                    string v_title = chan_chankeyTOtitle(chankeys2[j]);
+                    string v_title = chan_chankeyTOtitle(chankeys[j]);
 
                     int v_row = int.MinValue;
                     for (int j_key = bef_startrow; j_key <= rowkun.Count - 1; j_key++)
@@ -512,7 +510,7 @@ namespace JalreZa
                         Array.Resize(ref s_resize, v_column + 1);
                         rowkun[v_row] = s_resize;
                     }
-                    rowkun[v_row][v_column] = chan[chankeys2[j]];
+                    rowkun[v_row][v_column] = chan[chankeys[j]];
 
      
 
