@@ -23,7 +23,7 @@ namespace JalreZa
 					}
 					
 					// from Japanese or to Japanese
-					var lstVertuall_translation = new List<string>(){",English(英語),简体中文(中国語簡体字),繁體中文(中国語繁体字),español(スペイン語),Polski(ポーランド語)"
+					var lstTranslation = new List<string>(){",English(英語),简体中文(中国語簡体字),繁體中文(中国語繁体字),español(スペイン語),Polski(ポーランド語)"
 ,"損益評価額,Profit and loss valuation,损益评估,損益評估,Valoración de pérdidas y ganancias,Wycena zysków i strat"
 ,"資産評価額,Asset valuation,资产评估,資產評估,Valoración de activos,Wycena aktywów"
 ,"証拠金維持率,Margin maintenance rate,保证金维持率,保證金維持率,Tasa de mantenimiento de margen,Wskaźnik utrzymania marży"
@@ -630,47 +630,47 @@ namespace JalreZa
 ,"ダンス,dance,舞蹈,舞蹈,baile,"};
 				//繁簡体 falseで日本語から 逆はtrueです
 
-					int iJapaneseRowIndex = int.MinValue;
-					int iVertualTranslationRowIndex = int.MinValue;
+					int iFromColumnIndex = int.MinValue;
+					int iToColumnIndex = int.MinValue;
 
-					string strVertualTranslationColumnName = "";
+					string strTranslationColumnName = "";
 					if (GENERIC.LANGUAGE.isChineseSimplified()) {
-						strVertualTranslationColumnName = "简体中文(中国語簡体字)";
+						strTranslationColumnName = "简体中文(中国語簡体字)";
 					} else if (GENERIC.LANGUAGE.isChineseTraditional()) {
-						strVertualTranslationColumnName = "繁體中文(中国語繁体字)";
+						strTranslationColumnName = "繁體中文(中国語繁体字)";
 					} else if (GENERIC.LANGUAGE.isPolski()) {
-						strVertualTranslationColumnName = "Polski(ポーランド語)";
+						strTranslationColumnName = "Polski(ポーランド語)";
 					} else if (GENERIC.LANGUAGE.isSpain()) {
-						strVertualTranslationColumnName = "español(スペイン語)";
+						strTranslationColumnName = "español(スペイン語)";
 					} else {
-						strVertualTranslationColumnName = "English(英語)";
+						strTranslationColumnName = "English(英語)";
 					}
 
-					int iVertualTranslationColumnIndex = arrTOlist(lstVertuall_translation[0].Split(",".ToCharArray()))
-						.IndexOf(strVertualTranslationColumnName);
+					int iTranslationColumnIndex = arrTOlist(lstTranslation[0].Split(",".ToCharArray()))
+						.IndexOf(strTranslationColumnName);
 
 					if (tojapanese) {
-						iJapaneseRowIndex = iVertualTranslationColumnIndex;
-						iVertualTranslationRowIndex = 0;
+						iFromColumnIndex = iTranslationColumnIndex;
+						iToColumnIndex = 0;
 					} else {
-						iJapaneseRowIndex = 0;
-						iVertualTranslationRowIndex = iVertualTranslationColumnIndex;
+						iFromColumnIndex = 0;
+						iToColumnIndex = iTranslationColumnIndex;
 					}
 
-					for (int i = 0; i <= lstVertuall_translation.Count - 1; i++) {
+					for (int i = 0; i <= lstTranslation.Count - 1; i++) {
 						try {
-							var thisRow = lstVertuall_translation[i].Split(",".ToCharArray());
-							if (thisRow[iJapaneseRowIndex].Equals(HStext) && thisRow[iVertualTranslationRowIndex].Length != 0) {
-								upstrReturn = thisRow[iVertualTranslationRowIndex];
+							var thisRow = lstTranslation[i].Split(",".ToCharArray());
+							if (thisRow[iFromColumnIndex].Equals(HStext) && thisRow[iToColumnIndex].Length != 0) {
+								upstrReturn = thisRow[iToColumnIndex];
 								break;
 							}
 
-						} catch (Exception ex) {
+						} catch {
 
 						}
 					}
 
-				} catch (Exception ex) {}
+				} catch {}
 
 				if (upstrReturn != null && HStext != null) {
 					if (upstrReturn.Contains(HStext)) {
