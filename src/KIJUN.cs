@@ -45,19 +45,19 @@ namespace JalreZa
             public static double minORmax(string zokusei, double height_cm, double weight_kg, int age, bool minTRUEmaxFALSE, double err)
             {
                 //METABOLIC_RATEの範囲を取得
-                List<double> METABOLIC_RATE2 = new List<double>();
-                METABOLIC_RATE2.Add(国立健康栄養研究所(zokusei, height_cm, weight_kg, age, err));
-                METABOLIC_RATE2.Add(Harris_Benedict(zokusei, height_cm, weight_kg, age, err));
-                METABOLIC_RATE2.Add(Schofield(zokusei, height_cm, weight_kg, age, err));
-                METABOLIC_RATE2.Add(FAO_WHO_UNU(zokusei, height_cm, weight_kg, age, err));
+                List<double> METABOLIC_RATE = new List<double>();
+                METABOLIC_RATE.Add(国立健康栄養研究所(zokusei, height_cm, weight_kg, age, err));
+                METABOLIC_RATE.Add(Harris_Benedict(zokusei, height_cm, weight_kg, age, err));
+                METABOLIC_RATE.Add(Schofield(zokusei, height_cm, weight_kg, age, err));
+                METABOLIC_RATE.Add(FAO_WHO_UNU(zokusei, height_cm, weight_kg, age, err));
 
                 double min = double.MaxValue;
                 double max = double.MinValue;
-                for (int x = 0; x <= METABOLIC_RATE2.Count - 1; x++)
+                for (int x = 0; x <= METABOLIC_RATE.Count - 1; x++)
                 {
-                    if (double.IsNaN(METABOLIC_RATE2[x]) || METABOLIC_RATE2[x] == err) continue;
-                    min = Math.Min(min, METABOLIC_RATE2[x]);
-                    max = Math.Max(max, METABOLIC_RATE2[x]);
+                    if (double.IsNaN(METABOLIC_RATE[x]) || METABOLIC_RATE[x] == err) continue;
+                    min = Math.Min(min, METABOLIC_RATE[x]);
+                    max = Math.Max(max, METABOLIC_RATE[x]);
                 }
                 if (min == double.MaxValue) return err;
 
@@ -635,7 +635,7 @@ namespace JalreZa
                             }
                             else
                             {
-                                return HSbag.item_double(useKEY, "デフォルト値", ".", err);
+                                return HSbag.item_double(useKEY, "デフォルト値", POINT, err);
                             }
                         }
                     }
@@ -1219,10 +1219,10 @@ namespace JalreZa
                     try
                     {
                         List<string> titles = arrTOlist(HSbag.titles());
-                        string useCulum = T_additionLEFT + addition;
-                        if (titles.Contains(useCulum))
+                        string useCOLUMN = T_additionLEFT + addition;
+                        if (titles.Contains(useCOLUMN))
                         {
-                            return useCulum;
+                            return useCOLUMN;
                         }
                         else
                         {
@@ -1314,7 +1314,7 @@ namespace JalreZa
             private static Dictionary<eiyo, minmaxdbl> absolutely(string zokusei, int age, bool Fe_preseason)
             {
                 //EIYOTABLEを、zokuseiでフィルタしたTABLE
-                Dictionary<eiyo, minmaxdbl> err = null;
+                Dictionary<eiyo, minmaxdbl> retobj = null;
 
                 string[][] arr2 = MASTER();
                 string[] minORfull_arr = COMMON.zoksueiANDageTOarr(arr2, zokusei, Fe_preseason, age);
@@ -1323,7 +1323,7 @@ namespace JalreZa
                 string[] sanshouname_arr = COMMON.targetcolumnarr(arr2, TITLE_SANSHOU_NAME);
                 string[] sanshoutani_arr = COMMON.targetcolumnarr(arr2, TITLE_SANSHOU_TANI);
 
-                err = new Dictionary<eiyo, minmaxdbl>();
+                retobj = new Dictionary<eiyo, minmaxdbl>();
                 for (int y = STARTROW; y <= eiyoname_arr.Length - 1; y++)
                 {
                     eiyo eiyo = new eiyo();
@@ -1352,20 +1352,20 @@ namespace JalreZa
                     }
                     if (absolutelyFALSEreferenceTRUE)
                     {
-                        if (err.ContainsKey(eiyo))
+                        if (retobj.ContainsKey(eiyo))
                         {
-                            err.Remove(eiyo);
+                            retobj.Remove(eiyo);
                         }
-                        err.Add(eiyo, minmaxdbl);
+                        retobj.Add(eiyo, minmaxdbl);
                     }
                 }
-                return err;
+                return retobj;
             }
 
             private static Dictionary<eiyo, minmaxdbl> relative(string zokusei, bool Fe_preseason, int age, Dictionary<eiyo, minmaxdbl> HSanotherdic, minmaxdbl energy)
             {
                 //EIYOTABLEを、zokuseiでフィルタしたTABLE
-                Dictionary<eiyo, minmaxdbl> err = null;
+                Dictionary<eiyo, minmaxdbl> retobj = null;
 
                 string[][] arr2 = MASTER();
 
@@ -1379,7 +1379,7 @@ namespace JalreZa
                 string[] sanshouname_arr = COMMON.targetcolumnarr(arr2, TITLE_SANSHOU_NAME);
                 string[] sanshoutani_arr = COMMON.targetcolumnarr(arr2, TITLE_SANSHOU_TANI);
 
-                err = new Dictionary<eiyo, minmaxdbl>();
+                retobj = new Dictionary<eiyo, minmaxdbl>();
                 for (int y = STARTROW; y <= arr2.Length - 1; y++)
                 {
                     eiyo sanshou_eiyo = new eiyo();
@@ -1422,28 +1422,28 @@ namespace JalreZa
 
                         if (eiyoAKA != null && toHSanotherdic != null)
                         {
-                            if (err.ContainsKey(eiyoAKA))
+                            if (retobj.ContainsKey(eiyoAKA))
                             {
-                                err.Remove(eiyoAKA);
+                                retobj.Remove(eiyoAKA);
                             }
-                            err.Add(eiyoAKA, toHSanotherdic);
+                            retobj.Add(eiyoAKA, toHSanotherdic);
                         }
                     }
                 }
-                return err;
+                return retobj;
             }
 
             private static Dictionary<eiyo, minmaxdbl> addition_absolutely(string kasan)
             {
                 //EIYOTABLEを、zokuseiでフィルタしたTABLE
-                Dictionary<eiyo, minmaxdbl> err = null;
+                Dictionary<eiyo, minmaxdbl> retobj = null;
 
                 string[][] arr2 = MASTER();
                 string[] eiyoname_arr = COMMON.targetcolumnarr(arr2, TITLE_EIYONAME);
                 string[] eiyotani_arr = COMMON.targetcolumnarr(arr2, TITLE_EIYOTANI);
                 string[] kasantext_arr = COMMON.targetcolumnarr(arr2, TITLE_KASANleft + kasan);
 
-                err = new Dictionary<eiyo, minmaxdbl>();
+                retobj = new Dictionary<eiyo, minmaxdbl>();
                 for (int y = STARTROW; y <= arr2.Length - 1; y++)
                 {
                     eiyo eiyo = new eiyo();
@@ -1458,14 +1458,14 @@ namespace JalreZa
 
                     if (eiyo != null && minmaxdbl != null)
                     {
-                        if (err.ContainsKey(eiyo))
+                        if (retobj.ContainsKey(eiyo))
                         {
-                            err.Remove(eiyo);
+                            retobj.Remove(eiyo);
                         }
-                        err.Add(eiyo, minmaxdbl);
+                        retobj.Add(eiyo, minmaxdbl);
                     }
                 }
-                return err;
+                return retobj;
             }
 
             public static Dictionary<eiyo, minmaxdbl> eiyoTOminmax(string zokusei, int age, bool Fe_preseason, string kasan, minmaxdbl HSenergy)
@@ -1475,7 +1475,7 @@ namespace JalreZa
                 //次に、　　　　　　加算属性を計算、加算し出す
                 //最後に、          値の無いEIYOは含めない
 
-                Dictionary<eiyo, minmaxdbl> err = null;
+                Dictionary<eiyo, minmaxdbl> retobj = null;
 
                 Dictionary<eiyo, minmaxdbl> HSabsolutely = absolutely(zokusei, age, Fe_preseason);
                 Dictionary<eiyo, minmaxdbl> HSrelative = relative(zokusei, Fe_preseason, age, HSabsolutely, HSenergy);
@@ -1490,7 +1490,7 @@ namespace JalreZa
                 string[] eiyoname_arr = COMMON.targetcolumnarr(arr, TITLE_EIYONAME);
                 string[] eiyotani_arr = COMMON.targetcolumnarr(arr, TITLE_EIYOTANI);
 
-                err = new Dictionary<eiyo, minmaxdbl>();
+                retobj = new Dictionary<eiyo, minmaxdbl>();
                 for (int y = STARTROW; y <= eiyoname_arr.Length - 1; y++)
                 {
                     eiyo eiyo = new eiyo();
@@ -1524,14 +1524,14 @@ namespace JalreZa
 
                     if (minmaxdblRETURN != null)
                     {
-                        if (err.ContainsKey(eiyo))
+                        if (retobj.ContainsKey(eiyo))
                         {
-                            err.Remove(eiyo);
+                            retobj.Remove(eiyo);
                         }
-                        err.Add(eiyo, minmaxdblRETURN);
+                        retobj.Add(eiyo, minmaxdblRETURN);
                     }
                 }
-                return err;
+                return retobj;
             }
 
             /// <summary>
