@@ -20,8 +20,8 @@ namespace JalreZa
             private const String TITLE_QUESTION = "質問文";
             private const Int32 STARTROW = 1;
 
-            private const String SIX_WORK = "6分間歩行";
-            private const String TEN_WARK = "10m障害物歩行";
+            private const String SIX_WALK = "6分間歩行";
+            private const String TEN_WALK = "10m障害物歩行";
             private const String EYE_STAND_UP = "開眼片足立ち";
             private const String JOUTAI = "上体起こし";
             /// <summary>
@@ -163,8 +163,8 @@ namespace JalreZa
                     HSdic.ContainsKey(5) && HSdic[5] == 1 ||
                     HSdic.ContainsKey(6) && HSdic[6] == 1)
                 {
-                    if (HSevent.Equals(SIX_WORK) ||
-                        HSevent.Equals(TEN_WARK) ||
+                    if (HSevent.Equals(SIX_WALK) ||
+                        HSevent.Equals(TEN_WALK) ||
                         HSevent.Equals(EYE_STAND_UP))
                     {
                         at.isable_set(isable.none_able);
@@ -182,8 +182,8 @@ namespace JalreZa
                     if (HSdic != null && HSdic.ContainsKey(3) && HSdic[3] == 1 ||
                     HSdic.ContainsKey(4) && HSdic[4] == 1)
                     {
-                        if (HSevent.Equals(SIX_WORK) ||
-                            HSevent.Equals(TEN_WARK))
+                        if (HSevent.Equals(SIX_WALK) ||
+                            HSevent.Equals(TEN_WALK))
                             //a3またはa4のどちらかでもはいのばあいは、
                             //ひかえている、シックスワークテン　ワークは　
                             //慎重な検討をようするけど、
@@ -196,7 +196,7 @@ namespace JalreZa
                             if (at.isable_get() != isable.none_able)
                             {
                                 at.isable_set(isable.caution);
-                                if (HSevent.Equals(SIX_WORK))
+                                if (HSevent.Equals(SIX_WALK))
                                 {
                                     at.caution_set("特に慎重な検討を要する");
                                 }
@@ -240,10 +240,10 @@ namespace JalreZa
                 //✹※ハイリスク判定（一つでも満たしている場合に該当）
                 if (sum <= 12)
                 {
-                    if (HSevent.Equals(SIX_WORK) ||
+                    if (HSevent.Equals(SIX_WALK) ||
                         HSevent.Equals(JOUTAI) ||
                         HSevent.Equals(EYE_STAND_UP) ||
-                        HSevent.Equals(TEN_WARK))
+                        HSevent.Equals(TEN_WALK))
                     {
                         at.isable_set(isable.none_able);
                     }
@@ -252,10 +252,10 @@ namespace JalreZa
                 else if (sum < 24 && sum != 24)
                 {
                     if (
-                         HSevent.Equals(SIX_WORK) ||
+                         HSevent.Equals(SIX_WALK) ||
                          HSevent.Equals(JOUTAI) ||
                          HSevent.Equals(EYE_STAND_UP) ||
-                         HSevent.Equals(TEN_WARK))
+                         HSevent.Equals(TEN_WALK))
                     {
                         if (at.isable_get() != isable.none_able)
                         {
@@ -308,29 +308,29 @@ namespace JalreZa
             /// </summary>
             public const Int32 TITLEROW = 0;
             /// <summary>
-            /// 行ROW
+            /// データの開始行
             /// </summary>
             public const Int32 STARTROW = 1;
             /// <summary>
-            /// タイトルを入れる
+            /// キーの列
             /// </summary>
             public const Int32 KEYCOLUMN = 0;
 
 
             /// <summary>
-            /// タイトルの分割文字列１
+            /// 行の区切り文字列
             /// </summary>
             public const String ROWKUGIRI = "\r\n";
             /// <summary>
-            /// タイトルの分割文字列２
+            /// 列の区切り文字列
             /// </summary>
             public const String COLUMNKUGIRI = ",";
             /// <summary>
-            /// 要素の分割文字列１
+            /// セル内の区切り文字を置き換えた部分を囲む文字列
             /// </summary>
             public const String OUTKUGIRI = "*";
             /// <summary>
-            /// 要素の分割文字列
+            /// 置き換えた文字コードの区切り文字列
             /// </summary>
             public const String OUTKUGIRI2 = "=";
 
@@ -443,11 +443,11 @@ namespace JalreZa
                         String eventsname = HSobj.item(arr[i], T_EVENTS, "");
                         String input = HSobj.item(arr[i], T_INPUT, "");
 
-                        String[] datailarr = input.Substring(1).Split(input.Substring(0, 1).ToCharArray());
+                        String[] detailarr = input.Substring(1).Split(input.Substring(0, 1).ToCharArray());
                         if (eventsname != null && eventsname.Length != 0)
                         {
 
-                            ret[eventsname] = datailarr;
+                            ret[eventsname] = detailarr;
                         }
                     }
                     catch
@@ -471,12 +471,12 @@ namespace JalreZa
                     {
 
                         String eventsname = HSobj.item(arr[i], T_EVENTS, "");
-                        String tani = HSobj.item(arr[i], T_TEXT, "");
+                        String text = HSobj.item(arr[i], T_TEXT, "");
 
                         if (eventsname != null && eventsname.Length != 0
-                             && tani != null && tani.Length != 0)
+                             && text != null && text.Length != 0)
                         {
-                            ret[eventsname] = tani;
+                            ret[eventsname] = text;
                         }
                     }
                     catch
@@ -509,29 +509,29 @@ namespace JalreZa
             public const Int32 TITLEROW = 0;
             private const String T_AGE = "年代";
             /// <summary>
-            /// 行ROW
+            /// データの開始行
             /// </summary>
             public const Int32 STARTROW = 1;
             /// <summary>
-            /// タイトルを入れる
+            /// キーの列
             /// </summary>
             public const Int32 KEYCOLUMN = 0;
 
 
             /// <summary>
-            /// タイトルの分割文字列１
+            /// 行の区切り文字列
             /// </summary>
             public const String ROWKUGIRI = "\r\n";
             /// <summary>
-            /// タイトルの分割文字列２
+            /// 列の区切り文字列
             /// </summary>
             public const String COLUMNKUGIRI = ",";
             /// <summary>
-            /// 要素の分割文字列１
+            /// セル内の区切り文字を置き換えた部分を囲む文字列
             /// </summary>
             public const String OUTKUGIRI = ";";
             /// <summary>
-            /// 単位と文字列
+            /// 置き換えた文字コードの区切り文字列
             /// </summary>
             public const string OUTKUGIRI2 = "=";
             /// <summary>
