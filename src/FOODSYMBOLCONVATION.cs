@@ -210,19 +210,19 @@ namespace JalreZa
             int[] keys = HSobj.keys();
             for (int i = 0; i <= keys.Length - 1; i++)
             {
-                string other_temp_emoji = HSobj.item(keys[i], T_EIYONAME, "");
-                string other_temp_emojilink = HSobj.item(keys[i], T_EIYOTANI, "");
+                string eiyoname = HSobj.item(keys[i], T_EIYONAME, "");
+                string eiyotani = HSobj.item(keys[i], T_EIYOTANI, "");
 
                 // 栄養素記号を含む栄養素であれば計算
                 eiyo TEMPEIYO = new eiyo();
-                TEMPEIYO.name = other_temp_emoji;
-                TEMPEIYO.tani = other_temp_emojilink;
+                TEMPEIYO.name = eiyoname;
+                TEMPEIYO.tani = eiyotani;
                 if (HSeiyo.Equals(TEMPEIYO))
                 {
-                    double other_temp_dou = HSobj.item_double(keys[i], HSstring, POINT, double.NaN);
-                    if (double.IsNaN(other_temp_dou) == false)
+                    double value = HSobj.item_double(keys[i], HSstring, POINT, double.NaN);
+                    if (double.IsNaN(value) == false)
                     {
-                        return other_temp_dou;
+                        return value;
                     }
                 }
             }

@@ -73,7 +73,7 @@ namespace JalreZa
 			try
 			{
 				string delimiterstr = HStext.Substring(HStext.Length - 1);
-				string[] texts = HStext.Substring(0, HStext.Length - 1).Split(delimiterstr.ToCharArray()); ;
+				string[] texts = HStext.Substring(0, HStext.Length - 1).Split(delimiterstr.ToCharArray());
 
 				shopping_history[] arr = new shopping_history[texts.Length];
 				for (int i = 0; i <= texts.Length - 1; i++)
