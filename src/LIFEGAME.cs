@@ -95,33 +95,33 @@ namespace JalreZa
                 }
             }
             if (key == int.MinValue) { return err; }
-            string pattern_ss = HSobj.item(key, LIFEGAME.TITLE_PATTERN, "");
-            string[] patt_sara = pattern_ss.Split(LIFEGAME.PATTERN_RETURN.ToCharArray());
-            bool[][] result = new bool[patt_sara.Length][];
-            for (int q1 = 0; q1 <= patt_sara.Length - 1; q1 = q1 + 1)
+            string pattern = HSobj.item(key, LIFEGAME.TITLE_PATTERN, "");
+            string[] pattern_rows = pattern.Split(LIFEGAME.PATTERN_RETURN.ToCharArray());
+            bool[][] result = new bool[pattern_rows.Length][];
+            for (int q1 = 0; q1 <= pattern_rows.Length - 1; q1 = q1 + 1)
             {
                 try
                 {
-                    List<bool> s2 = new List<bool>();
-                    for (int q2 = 0; q2 <= patt_sara[q1].Length - 1; q2 = q2 + 1)
+                    List<bool> cells = new List<bool>();
+                    for (int q2 = 0; q2 <= pattern_rows[q1].Length - 1; q2 = q2 + 1)
                     {
                         try
                         {
-                            string sss = patt_sara[q1].Substring(q2, 1);
-                            if (sss.Equals(LIFEGAME.PATTERN_FALSE))
+                            string cell = pattern_rows[q1].Substring(q2, 1);
+                            if (cell.Equals(LIFEGAME.PATTERN_FALSE))
                             {
-                                s2.Add(false);
+                                cells.Add(false);
                             }
-                            else if (sss.Equals(LIFEGAME.PATTERN_TRUE))
+                            else if (cell.Equals(LIFEGAME.PATTERN_TRUE))
                             {
-                                s2.Add(true);
+                                cells.Add(true);
                             }
                         }
                         catch
                         {
                         }
                     }
-                    result[q1] = s2.ToArray();
+                    result[q1] = cells.ToArray();
                 }
                 catch
                 {
