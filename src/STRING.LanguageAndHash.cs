@@ -12,13 +12,13 @@ namespace JalreZa
 
                 public static languagestring minからmaxあたりの栄養素量を表示します_右記の栄養素を選択してください(string min, string max)
                 {
-                    languagestring H = new languagestring();
-                    H.Japanese = min + "～" + max + "あたりの栄養素量を表示します。右記の栄養素を選択してください。";
-                    H.English = "\r\nWe display the amount of nutrients per " + min + "～" + max + ".Please select the nutrients on the right";
-                    H.Spain = "Se mostrará la cantidad de nutrientes por " + min + "～" + max + ". Por favor seleccione el nutriente correcto de la derecha";
-                    H.ChineseSimplified = "将显示每" + min + "～" + max + "的营养素量。请从右侧选择合适的营养素";
-                    H.ChineseTraditional = "將顯示每" + min + "～" + max + "克的營養素量。請從右側選擇合適的營養素。";
-                    return H;
+                    languagestring ret = new languagestring();
+                    ret.Japanese = min + "～" + max + "あたりの栄養素量を表示します。右記の栄養素を選択してください。";
+                    ret.English = "\r\nWe display the amount of nutrients per " + min + "～" + max + ".Please select the nutrients on the right";
+                    ret.Spain = "Se mostrará la cantidad de nutrientes por " + min + "～" + max + ". Por favor seleccione el nutriente correcto de la derecha";
+                    ret.ChineseSimplified = "将显示每" + min + "～" + max + "的营养素量。请从右侧选择合适的营养素";
+                    ret.ChineseTraditional = "將顯示每" + min + "～" + max + "克的營養素量。請從右側選擇合適的營養素。";
+                    return ret;
                 }
 
                 public static languagestring 食品の使用g数を決定します()
@@ -31,22 +31,22 @@ namespace JalreZa
                 }
                 public static languagestring 所定ソフト_A_の起動に失敗しました(string A)
                 {
-                    languagestring H = new languagestring();
-                    H.Japanese = "所定ソフト（" + A + "）の起動に失敗しました";
-                    H.ChineseTraditional = "無法激活指定的軟件（" + A + "）";
-                    H.ChineseSimplified = "无法激活指定的软件（" + A + "）";
-                    H.English = "Unable to activate specified software (" + A + ")";
-                    H.Spain = "No se puede activar el software especificado (" + A + ")";
+                    languagestring ret = new languagestring();
+                    ret.Japanese = "所定ソフト（" + A + "）の起動に失敗しました";
+                    ret.ChineseTraditional = "無法激活指定的軟件（" + A + "）";
+                    ret.ChineseSimplified = "无法激活指定的软件（" + A + "）";
+                    ret.English = "Unable to activate specified software (" + A + ")";
+                    ret.Spain = "No se puede activar el software especificado (" + A + ")";
                     if (A == null || A.Equals(""))
                     {
-                        H = new languagestring();
-                        H.Japanese = "所定ソフトの起動に失敗しました";
-                        H.ChineseTraditional = "無法激活指定的軟件";
-                        H.ChineseSimplified = "无法激活指定的软件";
-                        H.English = "Unable to activate specified software";
-                        H.Spain = "No se puede activar el software especificado";
+                        ret = new languagestring();
+                        ret.Japanese = "所定ソフトの起動に失敗しました";
+                        ret.ChineseTraditional = "無法激活指定的軟件";
+                        ret.ChineseSimplified = "无法激活指定的软件";
+                        ret.English = "Unable to activate specified software";
+                        ret.Spain = "No se puede activar el software especificado";
                     }
-                    return H;
+                    return ret;
                 }
                 public static languagestring 選択された内容は下記の通りです()
                 {
@@ -186,24 +186,24 @@ namespace JalreZa
                 }
                 public static languagestring 次へ前へ(bool nextTRUEbackFALSE)
                 {
-                    languagestring H = new languagestring();
+                    languagestring ret = new languagestring();
                     if (nextTRUEbackFALSE)
                     {
-                        H.Japanese = "次へ";
-                       H.English="next";
-                        H.ChineseSimplified = "下一个";
-                        H.ChineseTraditional = "下一個";
-                        H.Spain = "Siguiente";
+                        ret.Japanese = "次へ";
+                       ret.English="next";
+                        ret.ChineseSimplified = "下一个";
+                        ret.ChineseTraditional = "下一個";
+                        ret.Spain = "Siguiente";
                     }
                     else
                     {
-                        H.Japanese = "前へ";
-                        H.English="Forward";
-                        H.ChineseSimplified = "前";
-                        H.ChineseTraditional = "前";
-                        H.Spain="Anterior";
+                        ret.Japanese = "前へ";
+                        ret.English="Forward";
+                        ret.ChineseSimplified = "前";
+                        ret.ChineseTraditional = "前";
+                        ret.Spain="Anterior";
                     }
-                    return H;
+                    return ret;
                 }
                 public static languagestring ライセンスキー注文()
                 {
@@ -231,63 +231,63 @@ namespace JalreZa
                 }
                 public static languagestring 体験版ではX秒間お待ちいただきますX秒経過すると自動的に機能が実行されます(int second)
                 {
-                    languagestring H = new languagestring();
-                    H.Japanese = "体験版では、" + second + "秒間お待ちいただきます。" + second + "秒経過すると自動的に機能が実行されます";
-                    H.ChineseSimplified = "在试用版中，等待" + second + "秒。 经过" + second + "秒后，该功能将自动执行。";
-                    H.ChineseTraditional = "在試用版中，等待" + second + "秒。 經過" + second + "秒後，該功能將自動執行。";
-                    H.English = "In the trial version, wait for " + second + " seconds. The function will be executed automatically after the elapse of " + second + " seconds.";
-                    H.Spain = "En la versión de prueba, espere " + second + " segundos. La función se ejecutará automáticamente después de transcurridos " + second + " segundos.";
-                    return H;
+                    languagestring ret = new languagestring();
+                    ret.Japanese = "体験版では、" + second + "秒間お待ちいただきます。" + second + "秒経過すると自動的に機能が実行されます";
+                    ret.ChineseSimplified = "在试用版中，等待" + second + "秒。 经过" + second + "秒后，该功能将自动执行。";
+                    ret.ChineseTraditional = "在試用版中，等待" + second + "秒。 經過" + second + "秒後，該功能將自動執行。";
+                    ret.English = "In the trial version, wait for " + second + " seconds. The function will be executed automatically after the elapse of " + second + " seconds.";
+                    ret.Spain = "En la versión de prueba, espere " + second + " segundos. La función se ejecutará automáticamente después de transcurridos " + second + " segundos.";
+                    return ret;
                 }
                 public static languagestring 加算属性(string HStextJP, languagestring err)
                 {
-                    languagestring H = new languagestring();
+                    languagestring ret = new languagestring();
                     if (HStextJP == null)
                     {
                         return 加算属性("", err);
                     }
                     if (HStextJP.Equals("妊娠初期"))
                     {
-                        H.Japanese = "妊娠初期"; H.ChineseSimplified = "怀孕初期"; H.ChineseTraditional = "懷孕初期"; H.English = "Early pregnancy"; H.Spain = "Embarazo precoz";
+                        ret.Japanese = "妊娠初期"; ret.ChineseSimplified = "怀孕初期"; ret.ChineseTraditional = "懷孕初期"; ret.English = "Early pregnancy"; ret.Spain = "Embarazo precoz";
                     }
                     else if (HStextJP.Equals("妊娠中期"))
                     {
-                        H.Japanese = "妊娠中期"; H.ChineseSimplified = "怀孕中期"; H.ChineseTraditional = "懷孕中期"; H.English = "Mid-pregnancy"; H.Spain = "Mitad del embarazo";
+                        ret.Japanese = "妊娠中期"; ret.ChineseSimplified = "怀孕中期"; ret.ChineseTraditional = "懷孕中期"; ret.English = "Mid-pregnancy"; ret.Spain = "Mitad del embarazo";
                     }
                     else if (HStextJP.Equals("妊娠後期"))
                     {
-                        H.Japanese = "妊娠後期"; H.ChineseSimplified = "怀孕后期"; H.ChineseTraditional = "懷孕後期"; H.English = "Late pregnancy"; H.Spain = "Embarazo tardío";
+                        ret.Japanese = "妊娠後期"; ret.ChineseSimplified = "怀孕后期"; ret.ChineseTraditional = "懷孕後期"; ret.English = "Late pregnancy"; ret.Spain = "Embarazo tardío";
                     }
                     else if (HStextJP.Equals("授乳"))
                     {
-                        H.Japanese = "授乳"; H.ChineseSimplified = "哺乳"; H.ChineseTraditional = "哺乳"; H.English = "Feeding"; H.Spain = "Amamantamiento";
+                        ret.Japanese = "授乳"; ret.ChineseSimplified = "哺乳"; ret.ChineseTraditional = "哺乳"; ret.English = "Feeding"; ret.Spain = "Amamantamiento";
                     }
                     else
                     {
                         return err;
                     }
-                    return H;
+                    return ret;
                 }
                 public static languagestring 属性(string zokuseiJP)
                 {
-                    languagestring H = new languagestring();
+                    languagestring ret = new languagestring();
                     if (zokuseiJP == null)
                     {
                         return 属性("");
                     }
                     if (zokuseiJP.Equals("だん性"))
                     {
-                        H.Japanese = zokuseiJP; H.ChineseSimplified = "一个男人"; H.ChineseTraditional = "一個男人"; H.English = "male"; H.Spain = "Un hombre";
+                        ret.Japanese = zokuseiJP; ret.ChineseSimplified = "一个男人"; ret.ChineseTraditional = "一個男人"; ret.English = "male"; ret.Spain = "Un hombre";
                     }
                     else if (zokuseiJP.Equals("女性"))
                     {
-                        H.Japanese = zokuseiJP; H.ChineseSimplified = "女子"; H.ChineseTraditional = "女子"; H.English = "female"; H.Spain = "hembra";
+                        ret.Japanese = zokuseiJP; ret.ChineseSimplified = "女子"; ret.ChineseTraditional = "女子"; ret.English = "female"; ret.Spain = "hembra";
                     }
                     else
                     {
                         return null;
                     }
-                    return H;
+                    return ret;
                 }
                 public static languagestring 鉄分少な目()
                 {

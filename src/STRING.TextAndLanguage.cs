@@ -590,13 +590,13 @@ namespace JalreZa
                 }
                 public static languagestring AをBで割ったため現在の体重を乗算しない(string A, string B)
                 {
-                    languagestring vv = new languagestring();
-                    vv.Japanese = A + "を" + B + "で割ったものであるため、現在の体重を乗算しない";
-                    vv.English = "Because it is " + A + " divided by " + B + ". Do not multiply current weight.";
-                    vv.ChineseSimplified = "因为它是" + A + "除以" + B + "　不要乘以当前重量";
-                    vv.ChineseTraditional = "因為它是" + A + "除以" + B + "　不要乘以當前重量";
-                    vv.Spain = "Porque es " + A + " dividido por " + B + ". No multiplique el peso actual";
-                    return vv;
+                    languagestring ret = new languagestring();
+                    ret.Japanese = A + "を" + B + "で割ったものであるため、現在の体重を乗算しない";
+                    ret.English = "Because it is " + A + " divided by " + B + ". Do not multiply current weight.";
+                    ret.ChineseSimplified = "因为它是" + A + "除以" + B + "　不要乘以当前重量";
+                    ret.ChineseTraditional = "因為它是" + A + "除以" + B + "　不要乘以當前重量";
+                    ret.Spain = "Porque es " + A + " dividido por " + B + ". No multiplique el peso actual";
+                    return ret;
                 }
                 public static languagestring 新生組織蓄積量()
                 {
@@ -937,13 +937,13 @@ namespace JalreZa
                 }
                 public static languagestring Aまで無料で使えます(DateTime when)
                 {
-                    languagestring vv = new languagestring();
-                    vv.ChineseSimplified = when.ToString("yyyy年MM月dd日 HH:mm") + "之前免费使用";
-                    vv.ChineseTraditional = when.ToString("yyyy年MM月dd日 HH:mm") + "之前可免費使用";
-                    vv.English = "Can be used for free until " + when.ToString("HH:mm") + " on " + when.ToString("MMMM d,yyyy");
-                    vv.Spain = "Se puede usar de forma gratuita hasta las " + when.ToString("HH:mm") + " del " + when.ToString("dd") + " de " + when.ToString("MMMM") + " de " + when.ToString("yyyy");
-                    vv.Japanese = when.ToString("yyyy年MM月dd日 HH:mm") + "まで無料で使えます"+"\r\n"+vv.English+"\r\n"+vv.Spain;
-                    return vv;
+                    languagestring ret = new languagestring();
+                    ret.ChineseSimplified = when.ToString("yyyy年MM月dd日 HH:mm") + "之前免费使用";
+                    ret.ChineseTraditional = when.ToString("yyyy年MM月dd日 HH:mm") + "之前可免費使用";
+                    ret.English = "Can be used for free until " + when.ToString("HH:mm") + " on " + when.ToString("MMMM d,yyyy");
+                    ret.Spain = "Se puede usar de forma gratuita hasta las " + when.ToString("HH:mm") + " del " + when.ToString("dd") + " de " + when.ToString("MMMM") + " de " + when.ToString("yyyy");
+                    ret.Japanese = when.ToString("yyyy年MM月dd日 HH:mm") + "まで無料で使えます"+"\r\n"+ret.English+"\r\n"+ret.Spain;
+                    return ret;
                 }
                 public static languagestring 閉じる()
                 {
