@@ -142,17 +142,17 @@ namespace JalreZa
         }
         public double item_double_minmax(int key, string title, string HSpoint, string minmaxKUGIRI, bool minTRUEmaxFALSE, double err)
         {
-            string surl = item(key, title, "");
-            if (surl == null || surl.Length == 0) return err;
+            string celltext = item(key, title, "");
+            if (celltext == null || celltext.Length == 0) return err;
 
 
             //minmaxKUGIRIが見つからなかったら、HSminTRUEmaxFALSEで取得しようとしている値を戻す感じにする
-            if (surl.IndexOf(minmaxKUGIRI) == -1)
+            if (celltext.IndexOf(minmaxKUGIRI) == -1)
             {
-                surl = surl + minmaxKUGIRI + surl;
+                celltext = celltext + minmaxKUGIRI + celltext;
             }
 
-            string[] ss_minmax = surl.Split(new string[] { minmaxKUGIRI }, StringSplitOptions.None);
+            string[] ss_minmax = celltext.Split(new string[] { minmaxKUGIRI }, StringSplitOptions.None);
 
             //小数点は変換する。テキストにはhankaku_pointを表記している（テキスト記録用）
             //例：1,200　を　1.200へ
@@ -173,28 +173,28 @@ namespace JalreZa
 
         public double item_double(int key, string title, string HSpoint, double err)
         {
-            string surl = item(key, title, "");
-            if (surl == null || surl.Length == 0) return err;
+            string celltext = item(key, title, "");
+            if (celltext == null || celltext.Length == 0) return err;
 
             //小数点は変換する。テキストにはhankaku_pointを表記している（テキスト記録用）
             //例：1,200　を　1.200へ
             string LocalePoint = 3.141592653589793.ToString().Replace("+", "").Substring(1, 1);
 
-            return GENERIC.DOUBLE.strTOdbl(surl.Replace(HSpoint, LocalePoint), err);
+            return GENERIC.DOUBLE.strTOdbl(celltext.Replace(HSpoint, LocalePoint), err);
         }
         public decimal item_decimal_minmax(int key, string title, string HSpoint, string minmaxKUGIRI, bool minTRUEmaxFALSE, decimal err)
         {
-            string surl = item(key, title, "");
-            if (surl == null || surl.Length == 0) return err;
+            string celltext = item(key, title, "");
+            if (celltext == null || celltext.Length == 0) return err;
 
 
             //minmaxKUGIRIが見つからなかったら、HSminTRUEmaxFALSEで取得しようとしている値を戻す感じにする
-            if (surl.IndexOf(minmaxKUGIRI) == -1)
+            if (celltext.IndexOf(minmaxKUGIRI) == -1)
             {
-                surl = surl + minmaxKUGIRI + surl;
+                celltext = celltext + minmaxKUGIRI + celltext;
             }
 
-            string[] ss_minmax = surl.Split(new string[] { minmaxKUGIRI }, StringSplitOptions.None);
+            string[] ss_minmax = celltext.Split(new string[] { minmaxKUGIRI }, StringSplitOptions.None);
 
             //小数点は変換する。テキストにはhankaku_pointを表記している（テキスト記録用）
             //例：1,200　を　1.200へ
@@ -215,14 +215,14 @@ namespace JalreZa
 
         public decimal item_decimal(int key, string title, string HSpoint, decimal err)
         {
-            string surl = item(key, title, "");
-            if (surl == null || surl.Length == 0) return err;
+            string celltext = item(key, title, "");
+            if (celltext == null || celltext.Length == 0) return err;
 
             //小数点は変換する。テキストにはhankaku_pointを表記している（テキスト記録用）
             //例：1,200　を　1.200へ
             string LocalePoint = 3.141592653589793.ToString().Replace("+", "").Substring(1, 1);
 
-            return GENERIC.DECIMAL.strTOdec(surl.Replace(HSpoint, LocalePoint), err);
+            return GENERIC.DECIMAL.strTOdec(celltext.Replace(HSpoint, LocalePoint), err);
         }
 
         public Dictionary<int, double> dic_keyTOdouble(string title, string HSpoint, Dictionary<int, double> err)
